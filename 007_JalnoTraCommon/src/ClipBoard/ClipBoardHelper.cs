@@ -1,0 +1,51 @@
+using System.Drawing;
+using System.Linq;
+using System.Threading;
+namespace JalnoTra.Common.ClipBoard
+{
+    /// <summary>
+    /// Windows Forms clipboard calls need an STA thread. Each call runs on a new STA worker and
+    /// blocks until it ends.
+    /// </summary>
+    public class ClipboardHelper
+    {
+        public static void SetClipboard(string text)
+        {
+            Thread thread = new Thread(() =>
+            {
+                WindowsUtil.SetClipboard(text);
+            });
+            // The apartment state must be set before Start; it cannot change afterwards.
+            thread.TrySetApartmentState(ApartmentState.STA);
+            thread.Start();
+            thread.Join();
+        }
+
+        public static string GetClipboard()
+        {
+            string result = null;
+            Thread thread = new Thread(() =>
+            {
+                result = WindowsUtil.GetClipboard();
+            });
+            thread.TrySetApartmentState(ApartmentState.STA);
+            thread.Start();
+            // Result is read only after Join, so the worker's assignment is complete.
+            thread.Join();
+            return result;
+        }
+
+        public static Bitmap GetClipboardBmp()
+        {
+            Bitmap result = null;
+            Thread thread = new Thread(() =>
+            {
+                result = WindowsUtil.GetClipboardBmp();
+            });
+            thread.TrySetApartmentState(ApartmentState.STA);
+            thread.Start();
+            thread.Join();
+            return result;
+        }
+    }
+}
