@@ -40,7 +40,6 @@ namespace SignetInternet_DataLayer {
 
         public delegate void t_signet_cancel_infoRowChangeEventHandler(object sender, t_signet_cancel_infoRowChangeEvent e);
 
-        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
         public partial class t_signet_loss_logRow : DataRow {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
