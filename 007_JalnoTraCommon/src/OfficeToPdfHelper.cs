@@ -1,4 +1,3 @@
-using Aspose.Words.Loading;
 using Aspose.Words.Saving;
 using JalnoTra.Common.BitmapHelper;
 using Microsoft.Office.Interop.Word;

@@ -167,6 +167,31 @@ int nHeightSrc, int dwRop);
             return true;
             #endregion
         }
+        /// <summary>
+        /// 骑缝章切图（009 PDFAPIHelper.SignPDFQF 调用）：切成 ClassCount 份，存为 targetPath\Cut_H{j}.Png（竖向 Cut_V{j}），
+        /// width/height 返回每份的像素尺寸。以 DrawImage 复制，不用 gdi32 的 BitBlt（Mono 下也可用）。
+        /// </summary>
+        public bool CutPictrueToStream(string sourceFile, int ClassCount, bool horizontal, string targetPath, ref int width, ref int height)
+        {
+            using (Bitmap BmpSource = new Bitmap(sourceFile))
+            {
+                width = horizontal ? BmpSource.Width / ClassCount : BmpSource.Width;
+                height = horizontal ? BmpSource.Height : BmpSource.Height / ClassCount;
+                for (int j = 0; j < ClassCount; j++)
+                {
+                    using (Bitmap bmpNew = new Bitmap(width, height))
+                    using (Graphics gnew = Graphics.FromImage(bmpNew))
+                    {
+                        gnew.Clear(System.Drawing.Color.Transparent);
+                        var src = horizontal ? new System.Drawing.Rectangle(j * width, 0, width, height) : new System.Drawing.Rectangle(0, j * height, width, height);
+                        gnew.DrawImage(BmpSource, new System.Drawing.Rectangle(0, 0, width, height), src, GraphicsUnit.Pixel);
+                        bmpNew.Save(targetPath + "\\Cut_" + (horizontal ? "H" : "V") + j.ToString() + ".Png", System.Drawing.Imaging.ImageFormat.Png);
+                    }
+                }
+            }
+            return true;
+        }
+
         public bool CutPictrueToStream(string sourceFile, int ClassCount, bool horizontal, string targetPath)
         {
             Bitmap BmpSource = new Bitmap(sourceFile);

@@ -220,7 +220,7 @@ namespace JalnoTra.Common.CMB
                     i++;
                 }
             }
-            string sign = MD5Help.MD5Encoding(str.ToString());
+            string sign = Global.Encryp.MD5(str.ToString());// MD5Help 即 MD5Helper：小写十六进制 UTF-8 MD5，本库为 Global.Encryp.MD5
             return sign;
         }
 

@@ -1,7 +1,6 @@
 using System;
 using Aspose.Slides;
 using Aspose.Words;
-using Aspose.Words.Drawing;
 using Aspose.Words.Saving;
 using Aspose.Cells;
 
