@@ -45,7 +45,8 @@ namespace JalnoTra.Common.CA
                 {
                     // The password is converted to a char array here, so a null pfxpwd raises an
                     // exception that the catch below turns into an empty result.
-                    Pkcs12Store dsKs = new Pkcs12Store(fstr, generateCertMod.pfxpwd.ToCharArray());
+                    Pkcs12Store dsKs = new Pkcs12StoreBuilder().Build();//BouncyCastle 2.x 无 (Stream, char[]) 构造，先建再 Load
+                    dsKs.Load(fstr, generateCertMod.pfxpwd.ToCharArray());
 
                     //获取操作员pfx的sn
                     string user = null;

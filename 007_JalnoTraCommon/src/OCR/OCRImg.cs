@@ -119,7 +119,7 @@ namespace JalnoTra.Common.OCR
                     reMD5Str += item.Key + "=" + item.Value?.ToString() + "&";
             }
             reMD5Str = reMD5Str + ProjectKey;
-            reMD5Str = MD5Help.MD5Encoding(reMD5Str);
+            reMD5Str = Global.Encryp.MD5(reMD5Str);// MD5Help 即 MD5Helper：小写十六进制 UTF-8 MD5，本库为 Global.Encryp.MD5
             return reMD5Str;
         }
         #endregion

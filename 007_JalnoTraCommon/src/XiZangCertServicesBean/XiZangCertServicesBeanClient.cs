@@ -760,32 +760,32 @@ namespace JalnoTra.Common.XiZangCertServicesBean {
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        JalnoTra.Common.XiZangCertServicesBean.aisinoChainsOfBlockServerResponse JalnoTra.Common.XiZangCertServicesBean.XiZangCertServicesBean.aisinoChainsOfBlockServer(JalnoTra.Common.XiZangCertServicesBean.aisinoChainsOfBlockServerRequest request) {
-            return base.Channel.aisinoChainsOfBlockServer(request);
+        JalnoTra.Common.XiZangCertServicesBean.alritecChainsOfBlockServerResponse JalnoTra.Common.XiZangCertServicesBean.XiZangCertServicesBean.alritecChainsOfBlockServer(JalnoTra.Common.XiZangCertServicesBean.alritecChainsOfBlockServerRequest request) {
+            return base.Channel.alritecChainsOfBlockServer(request);
         }
         
-        public string aisinoChainsOfBlockServer(string arg0, string arg1, string arg2) {
-            JalnoTra.Common.XiZangCertServicesBean.aisinoChainsOfBlockServerRequest inValue = new JalnoTra.Common.XiZangCertServicesBean.aisinoChainsOfBlockServerRequest();
-            inValue.Body = new JalnoTra.Common.XiZangCertServicesBean.aisinoChainsOfBlockServerRequestBody();
+        public string alritecChainsOfBlockServer(string arg0, string arg1, string arg2) {
+            JalnoTra.Common.XiZangCertServicesBean.alritecChainsOfBlockServerRequest inValue = new JalnoTra.Common.XiZangCertServicesBean.alritecChainsOfBlockServerRequest();
+            inValue.Body = new JalnoTra.Common.XiZangCertServicesBean.alritecChainsOfBlockServerRequestBody();
             inValue.Body.arg0 = arg0;
             inValue.Body.arg1 = arg1;
             inValue.Body.arg2 = arg2;
-            JalnoTra.Common.XiZangCertServicesBean.aisinoChainsOfBlockServerResponse retVal = ((JalnoTra.Common.XiZangCertServicesBean.XiZangCertServicesBean)(this)).aisinoChainsOfBlockServer(inValue);
+            JalnoTra.Common.XiZangCertServicesBean.alritecChainsOfBlockServerResponse retVal = ((JalnoTra.Common.XiZangCertServicesBean.XiZangCertServicesBean)(this)).alritecChainsOfBlockServer(inValue);
             return retVal.Body.@return;
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        System.Threading.Tasks.Task<JalnoTra.Common.XiZangCertServicesBean.aisinoChainsOfBlockServerResponse> JalnoTra.Common.XiZangCertServicesBean.XiZangCertServicesBean.aisinoChainsOfBlockServerAsync(JalnoTra.Common.XiZangCertServicesBean.aisinoChainsOfBlockServerRequest request) {
-            return base.Channel.aisinoChainsOfBlockServerAsync(request);
+        System.Threading.Tasks.Task<JalnoTra.Common.XiZangCertServicesBean.alritecChainsOfBlockServerResponse> JalnoTra.Common.XiZangCertServicesBean.XiZangCertServicesBean.alritecChainsOfBlockServerAsync(JalnoTra.Common.XiZangCertServicesBean.alritecChainsOfBlockServerRequest request) {
+            return base.Channel.alritecChainsOfBlockServerAsync(request);
         }
         
-        public System.Threading.Tasks.Task<JalnoTra.Common.XiZangCertServicesBean.aisinoChainsOfBlockServerResponse> aisinoChainsOfBlockServerAsync(string arg0, string arg1, string arg2) {
-            JalnoTra.Common.XiZangCertServicesBean.aisinoChainsOfBlockServerRequest inValue = new JalnoTra.Common.XiZangCertServicesBean.aisinoChainsOfBlockServerRequest();
-            inValue.Body = new JalnoTra.Common.XiZangCertServicesBean.aisinoChainsOfBlockServerRequestBody();
+        public System.Threading.Tasks.Task<JalnoTra.Common.XiZangCertServicesBean.alritecChainsOfBlockServerResponse> alritecChainsOfBlockServerAsync(string arg0, string arg1, string arg2) {
+            JalnoTra.Common.XiZangCertServicesBean.alritecChainsOfBlockServerRequest inValue = new JalnoTra.Common.XiZangCertServicesBean.alritecChainsOfBlockServerRequest();
+            inValue.Body = new JalnoTra.Common.XiZangCertServicesBean.alritecChainsOfBlockServerRequestBody();
             inValue.Body.arg0 = arg0;
             inValue.Body.arg1 = arg1;
             inValue.Body.arg2 = arg2;
-            return ((JalnoTra.Common.XiZangCertServicesBean.XiZangCertServicesBean)(this)).aisinoChainsOfBlockServerAsync(inValue);
+            return ((JalnoTra.Common.XiZangCertServicesBean.XiZangCertServicesBean)(this)).alritecChainsOfBlockServerAsync(inValue);
         }
     }
 }
