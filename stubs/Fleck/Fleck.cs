@@ -1,0 +1,163 @@
+// Fleck 的替身：只提供 frmSocketDll 用到的成员（FleckLog、LogLevel、WebSocketServer、IWebSocketConnection），
+// 连接的收发交给 WebSocketSharp-netstandard 的 WebSocketServer / WebSocketBehavior。
+using System;
+using WebSocketSharp;
+using WebSocketSharp.Server;
+
+namespace Fleck
+{
+    public enum LogLevel
+    {
+        Debug,
+        Info,
+        Warn,
+        Error
+    }
+
+    /// <summary>
+    /// 日志：按 Level 过滤后写到控制台
+    /// </summary>
+    public static class FleckLog
+    {
+        public static LogLevel Level = LogLevel.Info;
+
+        public static void Debug(string message) { Write(LogLevel.Debug, message); }
+        public static void Info(string message) { Write(LogLevel.Info, message); }
+        public static void Warn(string message) { Write(LogLevel.Warn, message); }
+        public static void Error(string message) { Write(LogLevel.Error, message); }
+
+        private static void Write(LogLevel level, string message)
+        {
+            if (level >= Level)
+                Console.WriteLine("{0} [{1}] {2}", DateTime.Now, level, message);
+        }
+    }
+
+    public interface IWebSocketConnectionInfo
+    {
+        string Origin { get; }
+        string ClientIpAddress { get; }
+        int ClientPort { get; }
+        string Path { get; }
+    }
+
+    public interface IWebSocketConnection
+    {
+        Action OnOpen { get; set; }
+        Action OnClose { get; set; }
+        Action<string> OnMessage { get; set; }
+        Action<Exception> OnError { get; set; }
+        void Send(string message);
+        void Close();
+        IWebSocketConnectionInfo ConnectionInfo { get; }
+    }
+
+    /// <summary>
+    /// WebSocket 服务端：location 形如 ws://127.0.0.1:8081，Start 后每个新连接先交给 config 设置回调
+    /// </summary>
+    public class WebSocketServer : IDisposable
+    {
+        private readonly WebSocketSharp.Server.WebSocketServer _server;
+
+        public WebSocketServer(string location)
+        {
+            Location = location;
+            _server = new WebSocketSharp.Server.WebSocketServer(location);
+        }
+
+        public string Location { get; private set; }
+
+        public int Port { get { return _server.Port; } }
+
+        public void Start(Action<IWebSocketConnection> config)
+        {
+            _server.AddWebSocketService<Behavior>("/", () => new Behavior(config));
+            _server.Start();
+            FleckLog.Info("Server started at " + Location);
+        }
+
+        public void Dispose()
+        {
+            if (_server.IsListening)
+                _server.Stop();
+        }
+
+        /// <summary>
+        /// 一个连接：Fleck 的回调属性，收发经由所属的 Behavior
+        /// </summary>
+        private class Connection : IWebSocketConnection, IWebSocketConnectionInfo
+        {
+            private readonly Behavior _behavior;
+
+            public Connection(Behavior behavior)
+            {
+                _behavior = behavior;
+                OnOpen = () => { };
+                OnClose = () => { };
+                OnMessage = x => { };
+                OnError = x => { };
+            }
+
+            public Action OnOpen { get; set; }
+            public Action OnClose { get; set; }
+            public Action<string> OnMessage { get; set; }
+            public Action<Exception> OnError { get; set; }
+
+            public IWebSocketConnectionInfo ConnectionInfo { get { return this; } }
+
+            public string Origin { get { return _behavior.Ctx.Origin; } }
+            public string ClientIpAddress { get { return _behavior.Ctx.UserEndPoint.Address.ToString(); } }
+            public int ClientPort { get { return _behavior.Ctx.UserEndPoint.Port; } }
+            public string Path { get { return _behavior.Ctx.RequestUri.AbsolutePath; } }
+
+            public void Send(string message) { _behavior.SendText(message); }
+
+            public void Close() { _behavior.CloseSelf(); }
+        }
+
+        private class Behavior : WebSocketBehavior
+        {
+            private readonly Connection _connection;
+            private readonly Action<IWebSocketConnection> _config;
+
+            public Behavior(Action<IWebSocketConnection> config)
+            {
+                _config = config;
+                _connection = new Connection(this);
+            }
+
+            public WebSocketSharp.Net.WebSockets.WebSocketContext Ctx { get { return Context; } }
+
+            public void SendText(string message)
+            {
+                if (State == WebSocketState.Open)
+                    Send(message);
+            }
+
+            public void CloseSelf() { Sessions.CloseSession(ID); }
+
+            protected override void OnOpen()
+            {
+                _config(_connection);
+                _connection.OnOpen();
+            }
+
+            protected override void OnMessage(MessageEventArgs e)
+            {
+                if (e.IsText)
+                    _connection.OnMessage(e.Data);
+            }
+
+            protected override void OnClose(CloseEventArgs e)
+            {
+                _connection.OnClose();
+            }
+
+            protected override void OnError(ErrorEventArgs e)
+            {
+                FleckLog.Error(e.Message);
+                _connection.OnError(e.Exception);
+            }
+        }
+    }
+}
