@@ -5,10 +5,9 @@ using System.Data.SqlClient;
 using System.Text;
 using System.Data;
 using System.Transactions;
-using CarveCorpInternet_DataLayer.BaseInfoDataSetTableAdapters;
-using CarveCorpInternet_DataLayer.ServiceDataSetTableAdapters;
-using CarveCorpInternet_DataLayer;
-using CarveCorpInternet_DataLayer.SignetDataSetTableAdapters;
+using SignetInternet_DataLayer.BaseInfoDataSetTableAdapters;
+using SignetInternet_DataLayer;
+using SignetInternet_DataLayer.SignetDataSetTableAdapters;
 
 namespace VallaLix
 {

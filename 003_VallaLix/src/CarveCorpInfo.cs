@@ -4,7 +4,7 @@ using System.Text;
 using System.Data;
 using System.Data.SqlClient;
 using System.Web;
-using CarveCorpInternet_DataLayer.SignetBaseInfoDataSetTableAdapters;
+using SignetInternet_DataLayer.SignetBaseInfoDataSetTableAdapters;
 
 namespace VallaLix
 {

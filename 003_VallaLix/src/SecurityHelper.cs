@@ -1,4 +1,4 @@
-using RenvaTiaInternet_DataLayer.BaseInfoDataSetTableAdapters;
+using SignetInternet_DataLayer.BaseInfoDataSetTableAdapters;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,9 +1,8 @@
 using System;
 using System.Data;
-using VallaLix.CarveCorpInternetWebSvr;
-using CarveCorpInternet_DataLayer;
-using CarveCorpInternet_DataLayer.BaseInfoDataSetTableAdapters;
-using JalnoTra.Common.BLL;
+using SignetBaseInfoDataSetTableAdapters = SignetInternet_DataLayer.SignetBaseInfoDataSetTableAdapters;
+using SignetInternet_DataLayer;
+using SignetInternet_DataLayer.BaseInfoDataSetTableAdapters;
 
 namespace VallaLix
 {

@@ -5,8 +5,9 @@ using System.Data;
 using System.Data.SqlClient; 
 using System.Linq;
 using System.Text;
-using CarveCorpInternet_DataLayer;
-using VallaLix.ClassSignetPublish;
+using SignetInternet_DataLayer;
+using SignetDataSetTableAdapters = SignetInternet_DataLayer.SignetDataSetTableAdapters;
+using SignetBaseInfoDataSetTableAdapters = SignetInternet_DataLayer.SignetBaseInfoDataSetTableAdapters;
 using System.Configuration;
 
 namespace VallaLix
@@ -524,7 +525,7 @@ namespace VallaLix
         /// <returns>印章信息表</returns>
         public DataTable GetSignetInfoByUserInfoAndCondition(UserInfo userInfo, string where)
         {
-            var regions = from a in userInfo.Carvecorps select a;
+            var regions = from a in userInfo.Renvatias select a;
             string regionids = BuildListXml(regions.ToList<object>(), "RegionIdList", "RegionId");
 
             SignetDataSetTableAdapters.t_SignetTableAdapter adapter = new SignetDataSetTableAdapters.t_SignetTableAdapter();
@@ -583,7 +584,7 @@ namespace VallaLix
         {
             DataTable result = null;
             string regionInfo = "0";
-            foreach (string regionId in userInfo.Carvecorps)
+            foreach (string regionId in userInfo.Renvatias)
             {
                 regionInfo += "," + regionId;
             }
@@ -679,7 +680,7 @@ namespace VallaLix
             DataTable result = null;
             var adapter = new SignetDataSetTableAdapters.SignetStatisticByCorTypeTableAdapter();
             string regionInfo = "0";
-            foreach (string regionId in userInfo.Carvecorps)
+            foreach (string regionId in userInfo.Renvatias)
             {
                 regionInfo += "," + regionId;
             }
@@ -700,7 +701,7 @@ namespace VallaLix
             DataTable result = null;
             var adapter = new SignetDataSetTableAdapters.SignetStatisticByCorClassTableAdapter();
             string regionInfo = "0";
-            foreach (string regionId in userInfo.Carvecorps)
+            foreach (string regionId in userInfo.Renvatias)
             {
                 regionInfo += "," + regionId;
             }
@@ -730,7 +731,7 @@ namespace VallaLix
             DataTable result = null;
             var adapter = new SignetDataSetTableAdapters.SignetStatisticByRegDeptTableAdapter();
             string regionInfo = "0";
-            foreach (string regionId in userInfo.Carvecorps)
+            foreach (string regionId in userInfo.Renvatias)
             {
                 regionInfo += "," + regionId;
             }

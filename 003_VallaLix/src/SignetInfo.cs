@@ -778,7 +778,7 @@ namespace VallaLix
                     SignetHelper _signt = new SignetHelper();
                     int sta;
                     int markWidth, markHeight;
-                    double markDefinition;
+                    int markDefinition;
                     // && binds tighter than ||, so this reads as (numeric status >= 2) or status
                     // "C". A non-numeric status other than "C" skips the image work.
                     if (int.TryParse(m_status, out sta) && int.Parse(m_status)>=2 || m_status == "C")

@@ -149,7 +149,7 @@ namespace VallaLix
                 else IsAdmin = false;
 
 
-                RenvaTiaInternet_DataLayer.SignetDataSetTableAdapters.t_web_userTableAdapter userAdap = new RenvaTiaInternet_DataLayer.SignetDataSetTableAdapters.t_web_userTableAdapter();
+                SignetInternet_DataLayer.SignetDataSetTableAdapters.t_web_userTableAdapter userAdap = new SignetInternet_DataLayer.SignetDataSetTableAdapters.t_web_userTableAdapter();
                 System.Data.DataTable dt = userAdap.up_SignetInternet_UserSelectByID(userId);
                 // No row leaves every field at its empty default, including UserID, which is set
                 // only inside the loop. If several rows come back, the last one's values stand.

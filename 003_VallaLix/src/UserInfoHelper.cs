@@ -1,9 +1,9 @@
 using System;
 using System.Data;
-using CarveCorpInternet_DataLayer.SignetDataSetTableAdapters;
+using SignetInternet_DataLayer.SignetDataSetTableAdapters;
 using System.Web;
 using System.Data.SqlClient;
-using CarveCorpInternet_DataLayer.BaseInfoDataSetTableAdapters;
+using SignetInternet_DataLayer.BaseInfoDataSetTableAdapters;
 using System.Web.Configuration;
 
 namespace VallaLix
@@ -62,7 +62,7 @@ namespace VallaLix
         {
             t_user_carvecorp_refTableAdapter userCorpAdapter = new t_user_carvecorp_refTableAdapter();
             DeleteRelationShip(userInfo.UserID);
-            foreach (string CarveCorpId in userInfo.Carvecorps)
+            foreach (string CarveCorpId in userInfo.Renvatias)
             {
                 userCorpAdapter.up_CarveCorpInternet_UserCarveCorpRefInsert(userInfo.UserID, CarveCorpId, false);
             }
