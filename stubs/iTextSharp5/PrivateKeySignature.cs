@@ -14,7 +14,8 @@ namespace iTextSharp.text.pdf.security
         public PrivateKeySignature(ICipherParameters pk, string hashAlgorithm)
         {
             _key = pk;
-            _hashAlgorithm = DigestAlgorithms.GetDigest(DigestAlgorithms.GetAllowedDigests(hashAlgorithm)) ?? hashAlgorithm;
+            string oid = DigestAlgorithms.GetAllowedDigests(hashAlgorithm);
+            _hashAlgorithm = oid != null ? DigestAlgorithms.GetDigest(oid) : hashAlgorithm;
             if (pk is RsaKeyParameters)
                 _encryptionAlgorithm = "RSA";
             else if (pk is DsaKeyParameters)
