@@ -1,5 +1,5 @@
 using CERTENROLLLib;
-using HaiTai;
+using X509Certificate = Org.BouncyCastle.X509.X509Certificate;// 与 System.Security.Cryptography.X509Certificates.X509Certificate 同名，此处指 BouncyCastle 的
 using JalnoTra.Common.WebRequestHelper;
 using Org.BouncyCastle.X509;
 using System;

@@ -4,6 +4,7 @@ using System.Net;
 using System.Text;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
+using JalnoTra.Common.Helper;
 
 namespace JalnoTra.Common.Ukey
 {
