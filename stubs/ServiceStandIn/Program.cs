@@ -13,6 +13,7 @@ using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using System.Web;
+using System.Xml.Linq;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
@@ -22,8 +23,11 @@ namespace ServiceStandIn
     public class Req
     {
         public string Method, Path, Body, ContentType;
-        public System.Collections.Specialized.NameValueCollection Query;
+        public System.Collections.Specialized.NameValueCollection Query, Headers;
         public JObject Fields;
+        /// <summary>SOAP 请求：信封命名空间、Header、Body 下的操作元素</summary>
+        public string SoapEnvNs;
+        public XElement SoapHeader, SoapOp;
 
         /// <summary>按名取字段（不分大小写）：先正文，后查询串</summary>
         public string this[string name]
@@ -44,11 +48,19 @@ namespace ServiceStandIn
         public int Status = 200;
         public static Reply Xml(string xml) => new Reply { Body = xml, ContentType = "text/xml; charset=utf-8" };
         public static Reply Text(string s) => new Reply { Body = s, ContentType = "text/plain; charset=utf-8" };
+        /// <summary>SOAP 回答：与请求同一信封版本</summary>
+        public static Reply Soap(Req r, XElement content)
+        {
+            XNamespace env = r.SoapEnvNs;
+            var doc = new XElement(env + "Envelope", new XAttribute(XNamespace.Xmlns + "s", env), new XElement(env + "Body", content));
+            return new Reply { Body = doc.ToString(SaveOptions.DisableFormatting), ContentType = (env == Program.Soap12 ? "application/soap+xml" : "text/xml") + "; charset=utf-8" };
+        }
     }
 
     public static class Program
     {
         public static readonly object Lock = new object();
+        public static readonly XNamespace Soap12 = "http://www.w3.org/2003/05/soap-envelope";
         static readonly Dictionary<string, Func<Req, object>> routes = new Dictionary<string, Func<Req, object>>();
 
         public static void Map(string path, Func<Req, object> handler) => routes[path.ToLowerInvariant()] = handler;
@@ -91,13 +103,24 @@ namespace ServiceStandIn
                     Body = body,
                     ContentType = r.ContentType ?? "",
                     Query = HttpUtility.ParseQueryString(r.Url.Query),
+                    Headers = r.Headers,
                 };
                 req.Fields = ParseFields(body, req.ContentType);
+                string key = req.Path;
+                if (body.TrimStart().StartsWith("<"))
+                {
+                    // SOAP：按 Body 下的操作名分派，不看路径
+                    var env = XElement.Parse(body);
+                    req.SoapEnvNs = env.Name.NamespaceName;
+                    req.SoapHeader = env.Elements().FirstOrDefault(e => e.Name.LocalName == "Header");
+                    req.SoapOp = env.Elements().First(e => e.Name.LocalName == "Body").Elements().First();
+                    key = "soap:" + req.SoapOp.Name.LocalName.ToLowerInvariant();
+                }
                 object result;
                 lock (Lock)
                 {
                     Func<Req, object> h;
-                    if (!routes.TryGetValue(req.Path, out h))
+                    if (!routes.TryGetValue(key, out h))
                         result = new Reply { Status = 404, Body = "{\"Code\":404,\"Msg\":\"no such path: " + req.Path + "\"}" };
                     else
                         result = h(req);
@@ -132,6 +155,12 @@ namespace ServiceStandIn
             {
                 try { return JObject.Parse(t); } catch { }
             }
+            if (t.StartsWith("json="))
+            {
+                // 007 SOF_Map 以 json=<JSON> 发送且不做 URL 编码：先按原文解析
+                try { return JObject.Parse(t.Substring(5)); } catch { }
+                try { return JObject.Parse(HttpUtility.UrlDecode(t.Substring(5))); } catch { }
+            }
             if (t.Length > 0 && !t.StartsWith("<") && t.Contains("=") && !contentType.Contains("xml"))
             {
                 var o = new JObject();
@@ -141,10 +170,6 @@ namespace ServiceStandIn
                     if (i <= 0) continue;
                     string k = HttpUtility.UrlDecode(pair.Substring(0, i)), v = HttpUtility.UrlDecode(pair.Substring(i + 1));
                     o[k] = v;
-                }
-                if (o.Count == 1 && o["json"] != null)
-                {
-                    try { return JObject.Parse((string)o["json"]); } catch { }
                 }
                 return o;
             }

@@ -56,6 +56,8 @@ namespace ServiceStandIn
     {
         public static List<Seal> Seals = new List<Seal>();
         public static string RegionPass;
+        /// <summary>data.json 全文（其它服务的账号、密钥、口令）</summary>
+        public static JObject Data;
         /// <summary>单位（统一信用代码）+ 算法（SM2/RSA）→ 服务器端签名密钥与证书，首次用到时生成</summary>
         static readonly Dictionary<string, Tuple<AsymmetricCipherKeyPair, Org.BouncyCastle.X509.X509Certificate>> corps =
             new Dictionary<string, Tuple<AsymmetricCipherKeyPair, Org.BouncyCastle.X509.X509Certificate>>();
@@ -63,7 +65,7 @@ namespace ServiceStandIn
 
         public static void Load(string file)
         {
-            var data = JObject.Parse(File.ReadAllText(file, Encoding.UTF8));
+            var data = Data = JObject.Parse(File.ReadAllText(file, Encoding.UTF8));
             RegionPass = (string)data["RegionPass"];
             Seals = data["Seals"].ToObject<List<Seal>>();
             foreach (var s in Seals)
@@ -187,13 +189,13 @@ namespace ServiceStandIn
         }
 
         /// <summary>按 PKCS#10 签发：验签通过才签，主题与公钥取自请求；不合格返回 null</summary>
-        public static Org.BouncyCastle.X509.X509Certificate IssueFromP10(string p10Base64, int days)
+        public static Org.BouncyCastle.X509.X509Certificate IssueFromP10(string p10Base64, int days, X509Name subject = null)
         {
             try
             {
                 var p10 = new Pkcs10CertificationRequest(Convert.FromBase64String(p10Base64.Trim()));
                 if (!p10.Verify()) return null;
-                return Issue(p10.GetCertificationRequestInfo().Subject, p10.GetPublicKey(), days);
+                return Issue(subject ?? p10.GetCertificationRequestInfo().Subject, p10.GetPublicKey(), days);
             }
             catch (Exception) { return null; }
         }
