@@ -1,10 +1,11 @@
-using iTextSharp.Ayy.Key;
+using iTextSharp.Prinera.Key;
 using Org.BouncyCastle.Utilities.Encoders;
 using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.IO;
 using System.Text;
+using SelvaRa.Common.Helper;
 
 namespace PelviVex
 {

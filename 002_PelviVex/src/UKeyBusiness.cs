@@ -1,4 +1,4 @@
-using AYYESignSDK;
+using GalviMex;
 using PelviVex.Business;
 using JalnoTra.Common;
 using Newtonsoft.Json;
@@ -9,10 +9,10 @@ using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Web;
-using iTextSharp.Ayy;
-using iTextSharp.Ayy.Key;
-using iTextSharp.Ayy.P10;
-using iTextSharp.Ayy.SES.V1;
+using iTextSharp.Prinera;
+using iTextSharp.Prinera.Key;
+using iTextSharp.Prinera.P10;
+using iTextSharp.Prinera.SES.V1;
 
 namespace PelviVex
 {

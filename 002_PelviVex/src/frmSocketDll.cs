@@ -1,4 +1,5 @@
-using AYYESignSDK;
+using GalviMex;
+using AYYESignSDKAPI = GalviMex.AYYESignSDKAPIV1;
 using Fleck;
 using iTextSharp.Prinera.Common;
 using iTextSharp.Prinera.Key;
@@ -30,7 +31,7 @@ using System.Net.NetworkInformation;
 
 namespace PelviVex
 {
-    public  class frmSocketDll : Form
+    public partial class frmSocketDll : Form
     {
         public const int WM_DEVICECHANGE = 0x219;
         public const int DBT_DEVICEARRIVAL = 0x8000;
@@ -139,10 +140,10 @@ namespace PelviVex
                     string returnString = string.Empty;
                     if (region == "tianjin")
                     {
-                        returnString = AYYESignSDK.HTTPInterface.HttpPostJson(serviceUrl_Prinera + "ESCustomApi/esealCalnobex/SM2SignWithPassword.do", Convert.ToBase64String(csr.GetEncoded()), null);
+                        returnString = JalnoTra.Common.HTTPInterface.HttpPost(serviceUrl_Prinera + "ESCustomApi/esealCalnobex/SM2SignWithPassword.do", Convert.ToBase64String(csr.GetEncoded()), null);
                     }
                     else
-                        returnString = AYYESignSDK.HTTPInterface.HttpPostJson(serviceUrl_Prinera + "signData/SM2Sign", Convert.ToBase64String(csr.GetEncoded()), null);
+                        returnString = JalnoTra.Common.HTTPInterface.HttpPost(serviceUrl_Prinera + "signData/SM2Sign", Convert.ToBase64String(csr.GetEncoded()), null);
                     //SM2 签名
                     SealPrineraReturn returnModel = JsonConvert.DeserializeObject<SealPrineraReturn>(returnString);
                     if (Boolean.Parse(returnModel.iserror) == false)
@@ -393,7 +394,8 @@ namespace PelviVex
         private void frmSocketDll_Load(object sender, EventArgs e)
         {
 
-            RegistryKey key = Registry.CurrentUser.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run", true);
+            //Run 键不存在时（如新用户的 Mono 注册表）创建，否则打开为可写
+            RegistryKey key = Registry.CurrentUser.CreateSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run");
             string startuppath = Application.StartupPath;
             FleckLog.Info("写入注册表：" + startuppath);
             if (key.GetValue("PrineraListener") == null)
@@ -481,13 +483,14 @@ namespace PelviVex
                     {
 
                         var currentSocket = socket;
-                        var param = JsonConvert.DeserializeObject<PelviVex.Params.ChildParam>(message);
+                        var param = JsonConvert.DeserializeObject<ChildParamSDK>(message);
                         AYYESignSDKAPI sdk = new AYYESignSDKAPI();
 
-                        sdk.HandleLogic("ZTXA","000000", @"F:\Projects\GM0031\PelviVex\bin\Debug", message);
+                        //程序自己的业务（写Key、申请证书、二维码、印章列表、服务端签名）先处理，其余交给SDK
+                        string result = HandleLogic(param, sdk) ?? sdk.HandleLogic("ZTXA","000000", m_StartUpPath, message);
 
 
-                        allSockets.ToList().Where(s => s.ConnectionInfo.Origin == socket.ConnectionInfo.Origin && s.ConnectionInfo.ClientIpAddress == socket.ConnectionInfo.ClientIpAddress).ToList().ForEach(s => s.Send(message));
+                        allSockets.ToList().Where(s => s.ConnectionInfo.Origin == socket.ConnectionInfo.Origin && s.ConnectionInfo.ClientIpAddress == socket.ConnectionInfo.ClientIpAddress).ToList().ForEach(s => s.Send(result));
                     };
                 });
             }
@@ -511,9 +514,10 @@ namespace PelviVex
         /// </summary>
         /// <param name="taxNo"></param>
         /// <param name="idcard"></param>
-        public void GetTJESignList(string taxNo, string idcard)
+        public TJSealReturn GetTJESignList(string taxNo, string idcard)
         {
             TJSealReturn reMod = TJESealHelper.GetESealList(taxNo, idcard);
+            return reMod;
         }
         public static void WriteLog(string msg)
         {
