@@ -131,8 +131,9 @@ namespace JalnoTra.Common
                         {
                             // Other property types need an IConvertible column value, or one
                             // already of the property's type. A property with no setter that
-                            // matches a column throws here.
-                            p.SetValue(entity, Convert.ChangeType(row[p.Name], p.PropertyType), null);
+                            // matches a column throws here. Other nullable types (decimal?, byte?,
+                            // short?, double?) are converted to their underlying type.
+                            p.SetValue(entity, Convert.ChangeType(row[p.Name], Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType), null);
                         }
                     }
                 }
