@@ -15,6 +15,7 @@ using Org.BouncyCastle.Asn1;
 using Org.BouncyCastle.Asn1.GM;
 using Org.BouncyCastle.X509;
 using PdfiumViewer;
+using PelviVex;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -29,7 +30,7 @@ using PdfRectangle = PdfiumViewer.PdfRectangle;
 
 namespace GalviMex
 {
-    public class AYYESignSDKAPIV1
+    public partial class AYYESignSDKAPIV1
     {
         private static SignCallBackEventHandler _dataCallBackEvent;
         public static byte[] SignCallBackEvent(byte[] sh)
@@ -499,7 +500,8 @@ namespace GalviMex
                         }
                         if (_bounds.Count <= 0)
                         {
-                            return null;
+                            spr.Message = "未找到关键字：" + keyword; // 未找到关键字时返回失败结果（原先返回 null，调用方读 spr.Result 出错）
+                            return spr;
                         }
                         MemoryTributary ms = new MemoryTributary();
                         PdfReader pdfReader = new PdfReader(inMemory);
@@ -728,7 +730,8 @@ namespace GalviMex
                         }
                         if (_bounds.Count <= 0)
                         {
-                            return null;
+                            spr.Message = "未找到关键字：" + keyword; // 未找到关键字时返回失败结果（原先返回 null，调用方读 spr.Result 出错）
+                            return spr;
                         }
                         MemoryTributary ms = new MemoryTributary();
                         PdfReader pdfReader = new PdfReader(inMemory);
@@ -959,7 +962,8 @@ namespace GalviMex
                         }
                         if (_bounds.Count <= 0)
                         {
-                            return null;
+                            spr.Message = "未找到关键字：" + keyword; // 未找到关键字时返回失败结果（原先返回 null，调用方读 spr.Result 出错）
+                            return spr;
                         }
                         MemoryTributary ms = new MemoryTributary();
                         PdfReader pdfReader = new PdfReader(inMemory);
@@ -1516,8 +1520,7 @@ namespace GalviMex
                                             }
 
                                             PDFSignetInfo info = new PDFSignetInfo();
-                                            System.Security.Cryptography.X509Certificates.X509Certificate2 x509certificate2 = new System.Security.Cryptography.X509Certificates.X509Certificate2();
-                                            x509certificate2.Import(pkcs7.SigningCertificate.GetEncoded());
+                                            System.Security.Cryptography.X509Certificates.X509Certificate2 x509certificate2 = new System.Security.Cryptography.X509Certificates.X509Certificate2(pkcs7.SigningCertificate.GetEncoded()); // 用构造函数载入证书（Mono 上 X509Certificate2.Import 不可用）
 
                                             info.isVerify = pkcs7.Verify();
                                             info.SigAlgorithmName = cert.SigAlgName;
@@ -1569,8 +1572,7 @@ namespace GalviMex
                                                         signImageFromPdf = pkcs7.SigImage.GetOctets();
                                                 }
 
-                                                X509Certificate2 x509certificate2 = new X509Certificate2();
-                                                x509certificate2.Import(pkcs7.SigningCertificate.GetEncoded());
+                                                X509Certificate2 x509certificate2 = new X509Certificate2(pkcs7.SigningCertificate.GetEncoded()); // 用构造函数载入证书（Mono 上 X509Certificate2.Import 不可用）
 
                                                 PDFSignetInfo info = new PDFSignetInfo();
                                                 info.isVerify = pkcs7.Verify();
@@ -1656,8 +1658,7 @@ namespace GalviMex
                                             }
 
                                             PDFSignetInfo info = new PDFSignetInfo();
-                                            System.Security.Cryptography.X509Certificates.X509Certificate2 x509certificate2 = new System.Security.Cryptography.X509Certificates.X509Certificate2();
-                                            x509certificate2.Import(pkcs7.SigningCertificate.GetEncoded());
+                                            System.Security.Cryptography.X509Certificates.X509Certificate2 x509certificate2 = new System.Security.Cryptography.X509Certificates.X509Certificate2(pkcs7.SigningCertificate.GetEncoded()); // 用构造函数载入证书（Mono 上 X509Certificate2.Import 不可用）
 
                                             info.isVerify = pkcs7.Verify();
                                             info.SigAlgorithmName = cert.SigAlgName;
@@ -1723,8 +1724,7 @@ namespace GalviMex
 
                                                     signImageFromPdf = pdfImageObject.GetImageAsBytes();
                                                 }
-                                                X509Certificate2 x509certificate2 = new X509Certificate2();
-                                                x509certificate2.Import(pkcs7.SigningCertificate.GetEncoded());
+                                                X509Certificate2 x509certificate2 = new X509Certificate2(pkcs7.SigningCertificate.GetEncoded()); // 用构造函数载入证书（Mono 上 X509Certificate2.Import 不可用）
 
                                                 PDFSignetInfo info = new PDFSignetInfo();
                                                 info.isVerify = pkcs7.Verify();
@@ -1837,8 +1837,7 @@ namespace GalviMex
                                 signImageFromPdf = PdfReader.GetStreamBytesRaw((PRStream)stream);
                             }
 
-                            X509Certificate2 x509certificate2 = new X509Certificate2();
-                            x509certificate2.Import(pkcs7.SigningCertificate.GetEncoded());
+                            X509Certificate2 x509certificate2 = new X509Certificate2(pkcs7.SigningCertificate.GetEncoded()); // 用构造函数载入证书（Mono 上 X509Certificate2.Import 不可用）
 
                             PDFSignetInfo info = new PDFSignetInfo();
                             info.isVerify = pkcs7.Verify();
@@ -1888,8 +1887,7 @@ namespace GalviMex
                                     signImageFromPdf = pkcs7.SigImage.GetOctets();
                             }
 
-                            X509Certificate2 x509certificate2 = new X509Certificate2();
-                            x509certificate2.Import(pkcs7.SigningCertificate.GetEncoded());
+                            X509Certificate2 x509certificate2 = new X509Certificate2(pkcs7.SigningCertificate.GetEncoded()); // 用构造函数载入证书（Mono 上 X509Certificate2.Import 不可用）
 
                             PDFSignetInfo info = new PDFSignetInfo();
                             info.isVerify = pkcs7.Verify();

@@ -46,6 +46,11 @@ namespace GalviMex
         /// 签章信息列表
         /// </summary>
         public List<PDFSignetInfo> PDFSignetInfos { get; set; }
+
+        /// <summary>
+        /// 印章位置列表（009 SignControl 的叫法，即 PDFSignetInfos）
+        /// </summary>
+        public List<PDFSignetInfo> SealInfos => PDFSignetInfos;
     }
 
     /// <summary>
@@ -112,5 +117,14 @@ namespace GalviMex
         /// 签名在PDF中的坐标[左上角的坐标x,左上角的坐标y,右下角x,右下角y]
         /// </summary>
         public float[] Rect { get; set; }
+
+        /// <summary>
+        /// 009 SignControl 的叫法：IsVerify = isVerify，SignatureName = SignetID，Page = SignPage
+        /// </summary>
+        public bool IsVerify { get => isVerify; set => isVerify = value; }
+
+        public string SignatureName => SignetID;
+
+        public int Page => SignPage;
     }
 }

@@ -50,7 +50,10 @@ namespace iTextSharp.text.pdf
             using (Stream s = _fields.ExtractRevision(name))
             using (var ms = new MemoryStream())
             {
-                s.CopyTo(ms);
+                // LGPLv2 的 RevisionStream 读到末尾返回 -1（Java 习惯），不能用 CopyTo
+                var buf = new byte[8192];
+                for (int n; (n = s.Read(buf, 0, buf.Length)) > 0;)
+                    ms.Write(buf, 0, n);
                 revision = ms.ToArray();
             }
             var signed = new MemoryStream();

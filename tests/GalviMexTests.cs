@@ -1,0 +1,213 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using GalviMex;
+using iTextSharp.Prinera.Common;
+using iTextSharp.Prinera.Key;
+using iTextSharp.Prinera.SES.V1;
+using iTextSharp.text;
+using iTextSharp.text.pdf;
+using Org.BouncyCastle.Asn1;
+using Org.BouncyCastle.Asn1.GM;
+using Org.BouncyCastle.Asn1.X509;
+using Org.BouncyCastle.Crypto;
+using Org.BouncyCastle.Crypto.Generators;
+using Org.BouncyCastle.Crypto.Operators;
+using Org.BouncyCastle.Crypto.Parameters;
+using Org.BouncyCastle.Math;
+using Org.BouncyCastle.Security;
+using Org.BouncyCastle.X509;
+using Xunit;
+
+namespace Security.Tests
+{
+    /// <summary>
+    /// 001 签章 SDK（AYYESignSDKAPIV1）：印章信息、回调签署与 Key 签署、验证、Key 证书
+    /// </summary>
+    public class GalviMexTests
+    {
+        private static readonly AsymmetricCipherKeyPair Key;
+        private static readonly string CertB64;
+        private static readonly string Dir = Path.Combine(Path.GetTempPath(), "GalviMexTests");
+
+        static GalviMexTests()
+        {
+            var g = new ECKeyPairGenerator();
+            g.Init(new ECKeyGenerationParameters(new ECDomainParameters(GMNamedCurves.GetByName("SM2P256V1")), new SecureRandom()));
+            Key = g.GenerateKeyPair();
+            var cg = new X509V3CertificateGenerator();
+            cg.SetSerialNumber(BigInteger.One);
+            cg.SetIssuerDN(new X509Name("CN=测试单位,O=Test"));
+            cg.SetSubjectDN(new X509Name("CN=测试单位,O=Test"));
+            cg.SetNotBefore(DateTime.Now.AddDays(-1));
+            cg.SetNotAfter(DateTime.Now.AddYears(1));
+            cg.SetPublicKey(Key.Public);
+            CertB64 = Convert.ToBase64String(cg.Generate(new Asn1SignatureFactory("SM3WITHSM2", Key.Private)).GetEncoded());
+            Directory.CreateDirectory(Dir);
+        }
+
+        // 回调：SM3withSM2 签名（像 002 的 SignCallBackEvent 交给 Key 或服务端那样）
+        private static byte[] Sign(byte[] data)
+        {
+            ISigner s = SignerUtilities.GetSigner("SM3withSM2");
+            s.Init(true, Key.Private);
+            s.BlockUpdate(data, 0, data.Length);
+            return s.GenerateSignature();
+        }
+
+        private static byte[] SealPng()
+        {
+            using (var bmp = new Bitmap(120, 120))
+            {
+                bmp.SetResolution(96, 96);
+                using (var gr = Graphics.FromImage(bmp))
+                {
+                    gr.Clear(Color.White);
+                    gr.DrawEllipse(new Pen(Color.Red, 6), 5, 5, 110, 110);
+                }
+                var ms = new MemoryStream();
+                bmp.Save(ms, ImageFormat.Png);
+                return ms.ToArray();
+            }
+        }
+
+        // 三页 A4，第 2 页有关键字 SEALHERE
+        private static byte[] MakePdf()
+        {
+            var doc = new Document(PageSize.A4);
+            var ms = new MemoryStream();
+            PdfWriter.GetInstance(doc, ms);
+            doc.Open();
+            for (int i = 1; i <= 3; i++)
+            {
+                if (i > 1) doc.NewPage();
+                doc.Add(new Paragraph("Page " + i + (i == 2 ? " contract party SEALHERE end" : "")));
+            }
+            doc.Close();
+            return ms.ToArray();
+        }
+
+        private static byte[] SignByCallback(string category, int[] pages, int pageIndex, string keyword, out SignPDFResult spr)
+        {
+            spr = new AYYESignSDKAPIV1().SignPDF(MakePdf(), SealPng(), category, 100, 100, pages, pageIndex, 1, 3, out byte[] target, keyword, CertB64, Sign);
+            return target;
+        }
+
+        private static VerifyPDFResult Verify(byte[] pdf)
+        {
+            string path = Path.Combine(Dir, Guid.NewGuid() + ".pdf");
+            File.WriteAllBytes(path, pdf);
+            return new AYYESignSDKAPIV1().VerifyPDF(path);
+        }
+
+        private static void AssertSigned(byte[] pdf, params int[] pages)
+        {
+            VerifyPDFResult r = Verify(pdf);
+            Assert.True(r.IsVerify, r.Msg);
+            Assert.Equal(pages, r.PDFSignetInfos.ConvertAll(i => i.SignPage).ToArray());
+            Assert.All(r.PDFSignetInfos, i => Assert.True(i.isVerify));
+            Assert.All(r.PDFSignetInfos, i => Assert.Contains("测试单位", i.SubjectDN));
+        }
+
+        [Fact]
+        public void SealInfo_IsSignedThroughCallback()
+        {
+            SESeal seal = new AYYESignSDKAPIV1().GetSealInfo(Convert.ToBase64String(SealPng()), "3", "3", CertB64, "测试章", DateTime.Now.ToString(),
+                DateTime.Now.ToString(), DateTime.Now.AddYears(1).ToString(), "1200000000009", CertB64, Sign);
+            SESeal back = SESeal.GetInstance(seal.GetDerEncoded());
+            Assert.Equal("1200000000009", back.ESealInfo.ESID.GetString());
+            Assert.Equal(30, back.ESealInfo.Pictrue.Width.Value.IntValue);
+            // 印章签名：对 (印章信息, 制章人证书, 算法) 的 SM3withSM2 签名
+            var tbs = new DerSequence(back.ESealInfo, new DerOctetString(Convert.FromBase64String(CertB64)), GMObjectIdentifiers.sm2sign_with_sm3).GetEncoded();
+            ISigner v = SignerUtilities.GetSigner("SM3withSM2");
+            v.Init(false, Key.Public);
+            v.BlockUpdate(tbs, 0, tbs.Length);
+            Assert.True(v.VerifySignature(back.SignInfo.SignData.GetBytes()));
+        }
+
+        [Fact]
+        public void SealInfoWithNoSign_RoundTrips()
+        {
+            byte[] der = new AYYESignSDKAPIV1().GetSealInfoWithNoSign(Convert.ToBase64String(SealPng()), "4", "4", CertB64, "合同章", "2024-01-01", "2029-12-31");
+            SES_SealInfo info = SES_SealInfo.GetInstance(der);
+            Assert.Equal("合同章", info.Property.Name.GetString());
+            Assert.Equal(40, info.Pictrue.Height.Value.IntValue);
+        }
+
+        [Fact]
+        public void SignSinglePage_Verifies()
+        {
+            byte[] pdf = SignByCallback("0", null, 2, null, out SignPDFResult spr);
+            Assert.True(spr.Result, spr.Message);
+            AssertSigned(pdf, 2);
+        }
+
+        [Fact]
+        public void SignPageList_Verifies()
+        {
+            byte[] pdf = SignByCallback("1", new[] { 1, 3 }, 1, null, out SignPDFResult spr);
+            Assert.True(spr.Result, spr.Message);
+            AssertSigned(pdf, 1, 3);
+        }
+
+        [Fact]
+        public void SignRange_Verifies()
+        {
+            var api = new AYYESignSDKAPIV1();
+            SESeal seal = api.GetSealInfo(Convert.ToBase64String(SealPng()), "3", "3", CertB64, "测试章", DateTime.Now.ToString(),
+                DateTime.Now.ToString(), DateTime.Now.AddYears(1).ToString(), "1200000000009", CertB64, Sign);
+            var outMem = new MemoryTributary();
+            SignPDFResult spr = api.Sign(seal, 5, 1, null, new[] { 2, 3 }, 100, 100, 1, false, "", new MemoryTributary(MakePdf()), Sign, ref outMem);
+            Assert.True(spr.Result, spr.Message);
+            AssertSigned(outMem.ToArray(), 2, 3);
+        }
+
+        [Fact]
+        public void SignRiding_Verifies()
+        {
+            byte[] pdf = SignByCallback("2", null, 1, null, out SignPDFResult spr);
+            Assert.True(spr.Result, spr.Message);
+            VerifyPDFResult r = Verify(pdf);
+            Assert.True(r.IsVerify);
+            Assert.NotEmpty(r.PDFSignetInfos);
+        }
+
+        [Fact]
+        public void SignKeyword_PlacesSealOnKeywordPage()
+        {
+            byte[] pdf = SignByCallback("4", null, 0, "SEALHERE", out SignPDFResult spr);
+            Assert.True(spr.Result, spr.Message);
+            AssertSigned(pdf, 2);
+        }
+
+        [Fact]
+        public void SignKeyword_NotFound_Fails()
+        {
+            SignByCallback("4", null, 0, "NOWHERE", out SignPDFResult spr);
+            Assert.NotNull(spr);
+            Assert.False(spr.Result);
+        }
+
+        [Fact]
+        public void Verify_ChangedAfterSigning_IsInvalid()
+        {
+            byte[] pdf = SignByCallback("0", null, 1, null, out SignPDFResult spr);
+            pdf[11] ^= 1; // 文件头注释行中的一个字节：文件仍可读，签名覆盖的内容已变
+            Assert.False(Verify(pdf).IsVerify);
+        }
+
+        [Fact]
+        public void VerifyById_ReturnsThatSignature()
+        {
+            byte[] pdf = SignByCallback("0", null, 1, null, out SignPDFResult spr);
+            VerifyPDFResult all = Verify(pdf);
+            string path = Path.Combine(Dir, Guid.NewGuid() + ".pdf");
+            File.WriteAllBytes(path, pdf);
+            VerifyPDFResult one = new AYYESignSDKAPIV1().VerifyPDF(path, all.PDFSignetInfos[0].SignetID);
+            Assert.True(one.IsVerify);
+            Assert.Equal(all.PDFSignetInfos[0].SignetID, Assert.Single(one.PDFSignetInfos).SignetID);
+        }
+    }
+}
