@@ -47,10 +47,10 @@ namespace SqlServerStandIn
 
             schemaPath = schema;
             dbPrefix = Path.Combine(Path.GetTempPath(), "SqlServerStandIn-" + port + "-");
-            DbConnString("master");
-
+            // 先占用端口，再建库：同一端口上不会有另一个替身在用这些库文件
             var listener = new TcpListener(IPAddress.Loopback, port);
             listener.Start();
+            DbConnString("master");
             Console.WriteLine("SqlServerStandIn listening on 127.0.0.1:" + port + ", schema " + schema);
             while (true)
             {
