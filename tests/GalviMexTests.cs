@@ -209,5 +209,42 @@ namespace Security.Tests
             Assert.True(one.IsVerify);
             Assert.Equal(all.PDFSignetInfos[0].SignetID, Assert.Single(one.PDFSignetInfos).SignetID);
         }
+        // 软件 Key（代替 USB Key）放在测试目录；PIN 为 Key 首次使用时的 "000000"
+        private static SESeal KeySeal(AYYESignSDKAPIV1 api, out string cert)
+        {
+            Environment.SetEnvironmentVariable("PRINERA_SOFTKEY_DIR", Path.Combine(Dir, "key"));
+            cert = api.GetUKeyCertificate(UKeyType.GM3000, "000000");
+            return api.GetSealInfo(Convert.ToBase64String(SealPng()), "3", "3", cert, "Key章", DateTime.Now.ToString(), DateTime.Now.ToString(),
+                DateTime.Now.AddYears(1).ToString(), "1200000000010", cert, data => GMKeyBuiness.SignECCData("000000", data).SignedData);
+        }
+
+        [Fact]
+        public void KeyCertificate_IsTheKeysCertificate()
+        {
+            KeySeal(new AYYESignSDKAPIV1(), out string cert);
+            var c = new X509CertificateParser().ReadCertificate(Convert.FromBase64String(cert));
+            Assert.Contains("SoftKey", c.SubjectDN.ToString());
+        }
+
+        [Fact]
+        public void SignByKey_Verifies()
+        {
+            var api = new AYYESignSDKAPIV1();
+            SESeal seal = KeySeal(api, out string cert);
+            Assert.True(api.SignPDFByKey(seal.GetDerEncoded(), MakePdf(), "1", 100, 100, new[] { 1, 2 }, 1, 1, 3, out byte[] target, null, "GM3000", "000000"));
+            VerifyPDFResult r = Verify(target);
+            Assert.True(r.IsVerify);
+            Assert.All(r.PDFSignetInfos, i => Assert.Contains("SoftKey", i.SubjectDN));
+            Assert.Equal(new[] { 1, 2 }, r.PDFSignetInfos.ConvertAll(i => i.SignPage).ToArray());
+        }
+
+        [Fact]
+        public void SignByKey_WrongPin_Stops()
+        {
+            var api = new AYYESignSDKAPIV1();
+            SESeal seal = KeySeal(api, out string cert);
+            Assert.False(api.SignPDFByKey(seal, MakePdf(), "0", 100, 100, null, 1, 1, 3, out byte[] target, null, "GM3000", "123456"));
+            Assert.Null(target);
+        }
     }
 }
