@@ -19,7 +19,7 @@ namespace JalnoTra.Common.Blockchain
 
         #region 属性
 
-        public static readonly string WEB_URL = "http://blockchain.example:14018";
+        public static readonly string WEB_URL = System.Configuration.ConfigurationManager.AppSettings["BlockchainUrl"] ?? "http://blockchain.example:14018";
 
         public static readonly string WEB_USER_LOGIN_NAME = "admin";
 

@@ -149,7 +149,7 @@ namespace JalnoTra.Common.CA
             {
                 // The log file is opened for append on each failure. If writing it throws, that
                 // exception escapes the method.
-                using (StreamWriter sw = new StreamWriter(@"D:\caapi.log", true))
+                using (StreamWriter sw = new StreamWriter(System.Configuration.ConfigurationManager.AppSettings["CAApiLogFile"] ?? @"D:\caapi.log", true))//日志文件（AppSettings["CAApiLogFile"]，缺省为原路径）
                 {
                     sw.WriteLine(e.ToString());
                 }

@@ -12,6 +12,10 @@ namespace JalnoTra.Common.CMB
    /// </summary>
    public class CMBUtil
     {
+        /// <summary>
+        /// 招行聚合支付接口地址（AppSettings["CMBUrl"]，缺省为代码原地址）
+        /// </summary>
+        private static readonly string CMBUrl = System.Configuration.ConfigurationManager.AppSettings["CMBUrl"] ?? "https://api.cmburl.cn:8065";
 
         public static string GetCMBMchorders(string PrivateKey, string Appid, string Secret, string BillDate, string MerId)
         {
@@ -33,7 +37,7 @@ namespace JalnoTra.Common.CMB
             LogManager.WriteLog("GetCMBMchorders" + JSONHelper.ToJson(request_dict));
             Dictionary<string, string> header_dict = GetCMBApiHeader(Appid, Secret, request_dict["sign"]);
 
-            string resp = HTTPUtil.PostJSON("https://api.cmburl.cn:8065/polypay/v1.0/mchorders/statementurl", JSONHelper.ToJson(request_dict), header_dict);
+            string resp = HTTPUtil.PostJSON(CMBUrl + "/polypay/v1.0/mchorders/statementurl", JSONHelper.ToJson(request_dict), header_dict);
             LogManager.WriteLog("Mechorder" + resp);
 
             return resp;
@@ -68,7 +72,7 @@ namespace JalnoTra.Common.CMB
             LogManager.WriteLog("CMBRefund" + JSONHelper.ToJson(request_dict));
             Dictionary<string, string> header_dict = GetCMBApiHeader(Appid, Secret, request_dict["sign"]);
 
-            string resp = HTTPUtil.PostJSON("https://api.cmburl.cn:8065/polypay/v1.0/mchorders/refund", JSONHelper.ToJson(request_dict), header_dict);
+            string resp = HTTPUtil.PostJSON(CMBUrl + "/polypay/v1.0/mchorders/refund", JSONHelper.ToJson(request_dict), header_dict);
             return resp;
         }
 
@@ -88,7 +92,7 @@ namespace JalnoTra.Common.CMB
             request_dict.Add("sign", GetCMBSignature(PrivateKey, request_dict));  //添加签名
             LogManager.WriteLog("CMBRefundQuery" + JSONHelper.ToJson(request_dict));
             Dictionary<string, string> header_dict = GetCMBApiHeader(Appid, Secret, request_dict["sign"]);
-            string resp = HTTPUtil.PostJSON("https://api.cmburl.cn:8065/polypay/v1.0/mchorders/refundquery", JSONHelper.ToJson(request_dict), header_dict);
+            string resp = HTTPUtil.PostJSON(CMBUrl + "/polypay/v1.0/mchorders/refundquery", JSONHelper.ToJson(request_dict), header_dict);
             LogManager.WriteLog("RefundQuery"+resp);
             return resp;
 
@@ -114,7 +118,7 @@ namespace JalnoTra.Common.CMB
             request_dict.Add("sign", GetCMBSignature(PrivateKey, request_dict));
             LogManager.WriteLog("QueryOrder"+JSONHelper.ToJson(request_dict));
             Dictionary<string, string> header_dict = GetCMBApiHeader(Appid, Secret, request_dict["sign"]);
-            string resp = HTTPUtil.PostJSON("https://api.cmburl.cn:8065/polypay/v1.0/mchorders/orderquery", JSONHelper.ToJson(request_dict), header_dict);
+            string resp = HTTPUtil.PostJSON(CMBUrl + "/polypay/v1.0/mchorders/orderquery", JSONHelper.ToJson(request_dict), header_dict);
             LogManager.WriteLog("QueryOrder"+resp);
             return resp;
         }
@@ -137,7 +141,7 @@ namespace JalnoTra.Common.CMB
 
             LogManager.WriteLog("CloseOrder"+JSONHelper.ToJson(request_dict));
             Dictionary<string, string> header_dict = GetCMBApiHeader(Appid,Secret, request_dict["sign"]);
-            string resp = HTTPUtil.PostJSON("https://api.cmburl.cn:8065/polypay/v1.0/mchorders/close", JSONHelper.ToJson(request_dict), header_dict);
+            string resp = HTTPUtil.PostJSON(CMBUrl + "/polypay/v1.0/mchorders/close", JSONHelper.ToJson(request_dict), header_dict);
             LogManager.WriteLog("CloseOrderResp" + resp);
             return resp;
         }

@@ -23,7 +23,7 @@ namespace JalnoTra.Common.EmailHelper
         {
             m_SmtpClient = new System.Net.Mail.SmtpClient();
 
-            string EmailServer = "smtp.163.com";
+            string EmailServer = ConfigurationManager.AppSettings["EmailServer"] ?? "smtp.163.com";
 
             if (EmailServer != null)
             {
@@ -255,7 +255,7 @@ namespace JalnoTra.Common.EmailHelper
         /// </summary>
         public bool SendTEmail(string subject,string body)
         {
-            string smtpServer = "smtp.163.com";
+            string smtpServer = ConfigurationManager.AppSettings["EmailServer"] ?? "smtp.163.com";
             string smptPort = "25";
             string userName = "sender@mail.example";
             string Pwd = "<smtp-password>";

@@ -103,9 +103,9 @@ namespace JalnoTra.Common.Ukey
             if (rv != 0)
                 throw new HTException("SKF_DigestInit-->" + rv.ToString("x8"));
 
-            // Only the first 123 bytes of bSignData are hashed, so the caller must pass at least
-            // that many bytes.
-            int nDataLen = 123;
+            // The whole of bSignData is hashed (a fixed 123 left other lengths unsigned or read past
+            // the array).
+            int nDataLen = bSignData.Length;
 
             rv = SKF_Map.SKF_DigestUpdate(hHash, bSignData, nDataLen);
 
@@ -130,12 +130,12 @@ namespace JalnoTra.Common.Ukey
             if (rv != 0)
                 throw new HTException("SKF_ECCSignData-->" + rv.ToString("x8"));
 
-            // The result is laid out as r followed by s, with zero bytes removed from each. If r
-            // and s together keep more than 64 non-zero bytes, Array.Copy throws.
+            // The result is laid out as r followed by s, 32 bytes each: the low 32 bytes of the
+            // 64-byte fields (removing every zero byte also dropped zeros inside r or s).
             signatureData = new byte[64];
-            byte[] temp = signData.r.Where(s => s != 0).ToArray();
+            byte[] temp = signData.r.Skip(32).ToArray();
 
-            byte[] temp2 = signData.s.Where(s => s != 0).ToArray();
+            byte[] temp2 = signData.s.Skip(32).ToArray();
 
             Array.Copy(temp, signatureData, temp.Length);
             Array.Copy(temp2, 0, signatureData, temp.Length, temp2.Length);

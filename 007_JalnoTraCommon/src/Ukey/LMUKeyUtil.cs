@@ -106,10 +106,11 @@ namespace JalnoTra.Common.Ukey
             if (result != 0)
                 throw new HTException("SKF_ECCSignData-->" + result.ToString("x8"));
 
-            // The result holds r followed by s in one 64-byte array.
+            // The result holds r followed by s in one 64-byte array: the low 32 bytes of each
+            // 64-byte field (removing every zero byte also dropped zeros inside r or s).
             signatureData = new byte[64];
-            byte[] signr = signData.r.Where(s => s != 0).ToArray();
-            byte[] signs = signData.s.Where(s => s != 0).ToArray();
+            byte[] signr = signData.r.Skip(32).ToArray();
+            byte[] signs = signData.s.Skip(32).ToArray();
             Array.Copy(signr, signatureData, signr.Length);
             Array.Copy(signs, 0, signatureData, signr.Length, signs.Length);
 

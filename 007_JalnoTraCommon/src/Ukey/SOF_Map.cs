@@ -14,7 +14,7 @@ namespace JalnoTra.Common.Ukey
         /// Fixed loopback address: the key service must be running on this machine and listening on
         /// this port.
         /// </summary>
-        private static readonly string Url = "http://127.0.0.1:51235/alpha";
+        private static readonly string Url = System.Configuration.ConfigurationManager.AppSettings["SOFUrl"] ?? "http://127.0.0.1:51235/alpha";
         /// <summary>
         /// These constants are passed straight through as algorithm, digest and device-info type
         /// codes, so their values must match what the service expects.

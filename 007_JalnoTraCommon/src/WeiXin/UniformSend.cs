@@ -14,6 +14,7 @@ namespace JalnoTra.Common.WeiXin
         /// </summary>
         private static string APP_ID = ConfigurationManager.AppSettings["WeChatAppletAPPID"];//应用唯一标识
         private static string SecretID = ConfigurationManager.AppSettings["WeChatAppletSecretID"];// 小程序app 密匙
+        private static string WeChatApiUrl = ConfigurationManager.AppSettings["WeChatApiUrl"] ?? "https://api.weixin.qq.com";// 微信接口地址
 
 
         /// <summary>
@@ -27,7 +28,7 @@ namespace JalnoTra.Common.WeiXin
         {
              // The token request carries the app credentials in the query string and posts an
              // empty body. The send URL below depends on this token, so it must be fetched first.
-             string url = $"https://api.weixin.qq.com/cgi-bin/token?grant_type=client_credential&appid={APP_ID}&secret={SecretID}";
+             string url = $"{WeChatApiUrl}/cgi-bin/token?grant_type=client_credential&appid={APP_ID}&secret={SecretID}";
 
             string AccessTokenContent = HTTPInterface.HttpPost(url, "", null);
 
@@ -35,7 +36,7 @@ namespace JalnoTra.Common.WeiXin
 
             // ?. keeps a null deserialization result from throwing here. The URL then carries no
             // token value.
-            url = $"https://api.weixin.qq.com/cgi-bin/message/wxopen/template/uniform_send?access_token={accessToken?.access_token}";
+            url = $"{WeChatApiUrl}/cgi-bin/message/wxopen/template/uniform_send?access_token={accessToken?.access_token}";
 
 
             page = "pages/index/index";
