@@ -801,7 +801,7 @@ namespace VallaLix
                                     "\\temp\\" + signetId + ".zip";
                                         // Disposed right after reading the size, so the temp file
                                         // is not left locked by GDI+.
-                                        Bitmap map = new Bitmap(m_signetMark);
+                                        Bitmap map = new Bitmap(new MemoryStream(File.ReadAllBytes(m_signetMark)));   // 经托管文件读取（Mono 下 GDI+ 不认反斜杠路径）
                                         markWidth = map.Width;
                                         markHeight = map.Height;
                                         map.Dispose();

@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.IO;
 using System.Drawing.Imaging;
 
 namespace JalnoTra.Common.WaterMark
@@ -52,8 +53,9 @@ namespace JalnoTra.Common.WaterMark
         public string DrawImage(string sourceName, string sourcePath, string waterName, string waterPath, float alpha, ImagePosition position)
         {
             string fileName = m_savePath + m_saveName + (m_format.Equals(ImageFormat.Png) ? ".png" : m_format.Equals(ImageFormat.Bmp) ? ".bmp" : ".jpg");
-            using (Image source = Image.FromFile(sourcePath + sourceName))
-            using (Image water = Image.FromFile(waterPath + waterName))
+            // 图片经托管文件流读写（调用方给的是 Windows 风格路径）
+            using (Image source = Image.FromStream(new MemoryStream(File.ReadAllBytes(sourcePath + sourceName))))
+            using (Image water = Image.FromStream(new MemoryStream(File.ReadAllBytes(waterPath + waterName))))
             using (Bitmap bmp = new Bitmap(source.Width, source.Height))
             {
                 using (Graphics g = Graphics.FromImage(bmp))
@@ -77,7 +79,8 @@ namespace JalnoTra.Common.WaterMark
                         g.DrawImage(water, new Rectangle(x, y, water.Width, water.Height), 0, 0, water.Width, water.Height, GraphicsUnit.Pixel, attributes);
                     }
                 }
-                bmp.Save(fileName, m_format);
+                using (FileStream fs = new FileStream(fileName, FileMode.Create))
+                    bmp.Save(fs, m_format);
             }
             return fileName;
         }
