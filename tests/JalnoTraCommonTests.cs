@@ -359,6 +359,18 @@ namespace Security.Tests
             Assert.Equal(cert.SerialNumber, read.SerialNumber);
         }
 
+        [Fact]
+        public void LmUKey_GenSignetSof_WritesSealAndCertificateThroughTheKeyService()
+        {
+            var pair = JalnoTra.Common.CA.Utils.CertUtil.GetRsaKeyPair(1024);
+            string cert = Convert.ToBase64String(SelfSigned(pair, "CN=SOF").GetEncoded());
+            string file = "sof" + new Random().Next(100000);
+            Assert.Equal(0, SOF_Map.SOF_Login("GM3000-STANDIN", "123456"));
+            new LMUKeyUtil().GenSignet_SOF("GM3000-STANDIN", "123456", cert, file, new byte[] { 1, 2, 3 }, "hid-sof");
+            Assert.Contains(file, SOF_Map.SOF_EnumFiles());
+            Assert.Equal(cert, SOF_Map.SOF_ExportUserCert("GM3000-STANDIN", "RSA", 1));
+        }
+
         // ---------- Web 帮助类 ----------
         /// <summary>
         /// Mono 的 System.Web 初始化时把 ConfigurationManager 换成网站配置系统（测试进程里没有网站，读不到 appSettings），
