@@ -101,7 +101,6 @@ namespace ServiceStandIn
                 using (var bmp = new Bitmap(160, 160))
                 using (var g = Graphics.FromImage(bmp))
                 using (var pen = new Pen(Color.Red, 6))
-                using (var font = new Font(FontFamily.GenericSansSerif, 11f))
                 using (var ms = new MemoryStream())
                 {
                     g.SmoothingMode = SmoothingMode.AntiAlias;
@@ -113,8 +112,11 @@ namespace ServiceStandIn
                         return new PointF((float)(80 + r * Math.Cos(a)), (float)(80 - r * Math.Sin(a)));
                     }).ToArray();
                     g.FillPolygon(Brushes.Red, star);
-                    var fmt = new StringFormat { Alignment = StringAlignment.Center };
-                    g.DrawString(name ?? "", font, Brushes.Red, new RectangleF(15, 112, 130, 30), fmt);
+                    // 名称一行写在五角星下方，字号缩到放得下
+                    float size = 12f;
+                    while (size > 5f && g.MeasureString(name ?? "", new Font(FontFamily.GenericSansSerif, size)).Width > 95) size -= 0.5f;
+                    using (var font = new Font(FontFamily.GenericSansSerif, size))
+                        g.DrawString(name ?? "", font, Brushes.Red, new RectangleF(10, 112, 140, 30), new StringFormat { Alignment = StringAlignment.Center, FormatFlags = StringFormatFlags.NoWrap });
                     bmp.Save(ms, ImageFormat.Png);
                     return ms.ToArray();
                 }
