@@ -2,3 +2,4 @@
 global using PRStream = iTextSharp.text.pdf.PrStream;
 global using PRIndirectReference = iTextSharp.text.pdf.PrIndirectReference;
 global using AcroFields = iTextSharp.text.pdf.AcroFieldsV5;
+global using MakeSignature = iTextSharp.text.pdf.security.MakeSignatureV5;
