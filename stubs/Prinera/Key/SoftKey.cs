@@ -5,7 +5,6 @@ using System;
 using System.Configuration;
 using System.IO;
 using System.Linq;
-using System.Text;
 using Org.BouncyCastle.Asn1.GM;
 using Org.BouncyCastle.Asn1.X509;
 using Org.BouncyCastle.Crypto;
@@ -64,7 +63,7 @@ namespace iTextSharp.Prinera.Key
             cg.SetIssuerDN(dn);
             cg.SetSubjectDN(dn);
             cg.SetNotBefore(DateTime.UtcNow.AddDays(-1));
-            cg.SetNotAfter(DateTime.UtcNow.AddYears(5));
+            cg.SetNotAfter(DateTime.UtcNow.AddYears(1));
             cg.SetPublicKey(kp.Public);
             cg.AddExtension(X509Extensions.KeyUsage, true, new KeyUsage(KeyUsage.DigitalSignature | KeyUsage.NonRepudiation));
             X509Certificate cert = cg.Generate(new Asn1SignatureFactory("SM3WITHSM2", kp.Private, Random));
