@@ -1541,7 +1541,7 @@ namespace GalviMex
                                         else
                                         {
                                             //单个印章验章条件
-                                            if (checkid != null && checkid.ToString() == name)
+                                            if (checkid != null && checkid.ToString() == name && annotDic.GetAsArray(PdfName.RECT).GetAsNumber(2).FloatValue != annotDic.GetAsArray(PdfName.RECT).GetAsNumber(0).FloatValue)//不可见的签名域（Rect 宽为 0，云签章的签名域）不是印章
                                             {
                                                 PdfArray array = annotDic.GetAsArray(PdfName.RECT);
 
@@ -1677,7 +1677,7 @@ namespace GalviMex
                                         }
                                         else//单个印章验章条件
                                         {
-                                            if (checkid != null && checkid.ToString() == name)
+                                            if (checkid != null && checkid.ToString() == name && annotDic.GetAsArray(PdfName.RECT).GetAsNumber(2).FloatValue != annotDic.GetAsArray(PdfName.RECT).GetAsNumber(0).FloatValue)//不可见的签名域（Rect 宽为 0，云签章的签名域）不是印章
                                             {
                                                 PdfArray array = annotDic.GetAsArray(PdfName.RECT);
 
