@@ -1,3 +1,6 @@
+using GalviMex;
+using JalnoTra.Common.BitmapHelper;
+using PelviVex;
 using SelvaRa.API;
 using SelvaRa.Common;
 using SelvaRa.Models.API.ESignet;
@@ -42,7 +45,7 @@ namespace PdfiumViewer
         /// <param name="width"></param>
         /// <param name="x">坐标X</param>
         /// <param name="y">坐标Y</param>
-        /// <param name="SignType">签名类型 0单页 1每页 2骑缝章 3自定义 4二维码 </param>
+        /// <param name="SignType">签名类型 0单页 1每页 2骑缝章 3自定义 4二维码 5关键字</param>
         /// <param name="pages">页码数组</param>
         /// <param name="pageIndex">当前页码</param>
         /// <param name="pageCount">页数</param>
@@ -118,7 +121,7 @@ namespace PdfiumViewer
                 }
                 else
                 {
-                    clientCert = new SelvaRa.API.ESignetHelper().ClientGetCert(url, paraContent, long.Parse(signet.ESignetID), signet.KeySn, SignaturePwd, signet.IsAssign, signet.AssignPhone);
+                    clientCert = new SelvaRa.API.ESignetHelper().ClientGetCert(url, paraContent, long.Parse(signet.ESignetID), signet.KeySn, SignaturePwd, bool.Parse(signet.IsAssign) ? 1 : 0, signet.AssignPhone);
                 }
                 if (clientCert.Code != SelvaRa.Models.API.ESignet.ErrorCode.Success)
                 {
@@ -135,7 +138,7 @@ namespace PdfiumViewer
                     result.Message = "获取证书失败。";
                     return result;
                 }
-                // A SignType outside 0–4 matches no case and leaves result.Result at its default.
+                // A SignType outside 0–5 matches no case and leaves result.Result at its default.
                 switch (SignType)
                 {
                     case 0:
@@ -155,6 +158,11 @@ namespace PdfiumViewer
                         break;
                     case 4:
                         result.Result = SignPDFQRCode(fs_pdf_source, ref fs_pdf_out, picPath, height, width, x, y, pageIndex, pin, cer, pks);
+                        break;
+                    case 5:
+                        // 关键字签章：印章中心对准第一处关键字（_bounds 为 PDF 坐标，Bounds.Y 为文字上沿、Height 为负，页码从 0 开始；印章像素按 96dpi 折算为磅）
+                        var kw = _bounds[0][0];
+                        result.Result = SignPDFSingle(fs_pdf_source, ref fs_pdf_out, signet, priKey, picPath, height, width, (int)(kw.Bounds.X + kw.Bounds.Width / 2 - width * 0.75 / 2), (int)(kw.Bounds.Y + kw.Bounds.Height / 2 - height * 0.75 / 2), kw.Page + 1, pin, cer, pks);
                         break;
                 }
 
@@ -195,7 +203,7 @@ namespace PdfiumViewer
                 string R_SigningNum = Guid.NewGuid().ToString();
                 List<X509Certificate> chain = new List<X509Certificate>(); //证书链
                 chain.Add(cer);
-                Image image = Image.GetInstance(picPath);
+                Image image = GetImage(picPath);
                 image.SetAbsolutePosition(0, 0);
                 // This converts pixels to PDF points (pixels / dpi × 72) and rounds up to one
                 // decimal. For example, 101 px at 96 dpi gives 75.75 pt, which becomes 75.8.
@@ -246,7 +254,7 @@ namespace PdfiumViewer
                             // TempPath\ConvertBmp must already exist. Saving into a missing folder
                             // throws, and the method returns false.
                             tempBmp = "" + TempPath + "\\ConvertBmp\\C" + R_picPathGuid + "_" + angle + ".png";
-                            temp_Bitmap.Save(tempBmp);
+                            using (FileStream bmpFile = File.Create(tempBmp)) temp_Bitmap.Save(bmpFile, System.Drawing.Imaging.ImageFormat.Png);//经托管文件流保存（Mono 的 GDI+ 直接按原样使用 \ 路径）
                             temp_Bitmap.Dispose();
                             RotatePath.Add(tempBmp);
                         }
@@ -254,7 +262,7 @@ namespace PdfiumViewer
                         {
                             tempBmp = enumerable.First();
                         }
-                        image = Image.GetInstance(tempBmp);
+                        image = GetImage(tempBmp);
                         // In the rotated branch the bitmap's pixel width feeds height2 and its
                         // height feeds width2.
                         height2 = (float)(Math.Ceiling(image.Width / image.DpiX * 72.0 * 10)) / 10;
@@ -262,7 +270,7 @@ namespace PdfiumViewer
                     }
                     else
                     {
-                        image = Image.GetInstance(picPath);
+                        image = GetImage(picPath);
                         width2 = (float)(Math.Ceiling(image.Width / image.DpiX * 72.0 * 10)) / 10;
                         height2 = (float)(Math.Ceiling(image.Height / image.DpiY * 72.0 * 10)) / 10;
                     }
@@ -323,7 +331,7 @@ namespace PdfiumViewer
                 string R_SigningNum = Guid.NewGuid().ToString();
                 List<X509Certificate> chain = new List<X509Certificate>(); //证书链
                 chain.Add(cer);
-                Image image = Image.GetInstance(picPath);
+                Image image = GetImage(picPath);
                 image.SetAbsolutePosition(0, 0);
                 float width2 = (float)(Math.Ceiling(image.Width / image.DpiX * 72.0 * 10)) / 10;
                 float height2 = (float)(Math.Ceiling(image.Height / image.DpiY * 72.0 * 10)) / 10;
@@ -356,7 +364,7 @@ namespace PdfiumViewer
                         {
                             Bitmap temp_Bitmap = bmpHelp.KiRotate(picPath, angle, Color.Transparent);
                             tempBmp = "" + TempPath + "\\ConvertBmp\\C" + R_picPathGuid + "_" + angle + ".png";
-                            temp_Bitmap.Save(tempBmp);
+                            using (FileStream bmpFile = File.Create(tempBmp)) temp_Bitmap.Save(bmpFile, System.Drawing.Imaging.ImageFormat.Png);//经托管文件流保存（Mono 的 GDI+ 直接按原样使用 \ 路径）
                             temp_Bitmap.Dispose();
                             RotatePath.Add(tempBmp);
                         }
@@ -364,13 +372,13 @@ namespace PdfiumViewer
                         {
                             tempBmp = enumerable.First();
                         }
-                        image = Image.GetInstance(tempBmp);
+                        image = GetImage(tempBmp);
                         height2 = (float)(Math.Ceiling(image.Width / image.DpiX * 72.0 * 10)) / 10;
                         width2 = (float)(Math.Ceiling(image.Height / image.DpiY * 72.0 * 10)) / 10;
                     }
                     else
                     {
-                        image = Image.GetInstance(picPath);
+                        image = GetImage(picPath);
                         width2 = (float)(Math.Ceiling(image.Width / image.DpiX * 72.0 * 10)) / 10;
                         height2 = (float)(Math.Ceiling(image.Height / image.DpiY * 72.0 * 10)) / 10;
                     }
@@ -453,9 +461,9 @@ namespace PdfiumViewer
                             var angle = 360 - RR.FloatValue;
                             Bitmap temp_Bitmap = BH.KiRotate(CutPictruePath, angle, Color.Transparent);
                             tempBmp = TempPath + "\\ConvertBmp\\C" + Guid.NewGuid().ToString() + "_" + angle + ".png";
-                            temp_Bitmap.Save(tempBmp);
+                            using (FileStream bmpFile = File.Create(tempBmp)) temp_Bitmap.Save(bmpFile, System.Drawing.Imaging.ImageFormat.Png);//经托管文件流保存（Mono 的 GDI+ 直接按原样使用 \ 路径）
                             temp_Bitmap.Dispose();
-                            image = Image.GetInstance(tempBmp);
+                            image = GetImage(tempBmp);
                             width3 = (float)(Math.Ceiling(image.Height / image.DpiY * 72.0 * 10)) / 10;
                             height3 = (float)(Math.Ceiling(image.Width / image.DpiX * 72.0 * 10)) / 10;
                             // Each slice is anchored to the right edge of the page, and only y is
@@ -465,7 +473,7 @@ namespace PdfiumViewer
                         }
                         else
                         {
-                            image = Image.GetInstance(CutPictruePath);
+                            image = GetImage(CutPictruePath);
                             width3 = (float)(Math.Ceiling(image.Width / image.DpiX * 72.0 * 10)) / 10;
                             height3 = (float)(Math.Ceiling(image.Height / image.DpiY * 72.0 * 10)) / 10;
                             rectangle = new Rectangle(pageRect.Width - width3, y, pageRect.Width, y + height3);
@@ -548,10 +556,10 @@ namespace PdfiumViewer
                     }
                     //生成新的图片 ，用来缓存
                     picPath = appmodel + "\\C" + Guid.NewGuid().ToString() + ".png";
-                    temp_Bitmap.Save(picPath);
+                    using (FileStream bmpFile = File.Create(picPath)) temp_Bitmap.Save(bmpFile, System.Drawing.Imaging.ImageFormat.Png);//经托管文件流保存（Mono 的 GDI+ 直接按原样使用 \ 路径）
                     temp_Bitmap.Dispose();
                 }
-                image = Image.GetInstance(picPath);
+                image = GetImage(picPath);
                 float width2 = 0;
                 float height2 = 0;
                 if ((RR != null) && (RR.FloatValue != 0))
@@ -619,7 +627,7 @@ namespace PdfiumViewer
             {
                 List<X509Certificate> chain = new List<X509Certificate>(); //证书链
                 chain.Add(cer);
-                Image image = Image.GetInstance(picPath);
+                Image image = GetImage(picPath);
                 image.SetAbsolutePosition(0, 0);
                 PdfReader padeReader = new PdfReader(fs_pdf_source);
                 PdfStamper stamper = PdfStamper.CreateSignature(padeReader, fs_pdf_out, '\0', null, true);
@@ -662,6 +670,20 @@ namespace PdfiumViewer
         /// from priKey, and SM3withSM2 is always used. Otherwise the algorithm follows the
         /// certificate type.
         /// </summary>
+        /// <summary>
+        /// 读取印章图片。没有分辨率信息的 PNG（Mono 的 GDI+ 保存时不写 pHYs）DpiX/DpiY 为 0，按 Windows GDI+ 保存时的 96dpi 处理，
+        /// 否则下面的“像素 / dpi × 72”得到无穷大。
+        /// </summary>
+        private static Image GetImage(string path)
+        {
+            Image image = Image.GetInstance(path);
+            if (image.DpiX == 0 || image.DpiY == 0)
+            {
+                image.SetDpi(96, 96);
+            }
+            return image;
+        }
+
         private static byte[] GetAnnotSignedValue(bool sm2, string corpName, string corpTaxNO, AsymmetricKeyParameter priKey, byte[] annotHash)
         {
             if (string.IsNullOrEmpty(corpName) && string.IsNullOrEmpty(corpTaxNO))//无私钥
@@ -936,7 +958,7 @@ namespace PdfiumViewer
             // Hashtable enumeration order is not insertion order, so the order of the name
             // components is not fixed by the Add calls above. dn is taken from this same subject,
             // so it always matches the request.
-            X509Name subject = new X509Name(new ArrayList(attrs.Keys), attrs);//主体信息
+            X509Name subject = new X509Name(attrs.Keys.Cast<DerObjectIdentifier>().ToList(), attrs.Cast<DictionaryEntry>().ToDictionary(a => (DerObjectIdentifier)a.Key, a => (string)a.Value));//主体信息
             Pkcs10CertificationRequest pkcs10 = new Pkcs10CertificationRequest(signingAlg, subject, kp.Public, null, kp.Private);
             string base64 = Convert.ToBase64String(pkcs10.GetEncoded());
             p = kp;

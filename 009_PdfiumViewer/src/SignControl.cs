@@ -1,4 +1,6 @@
 using Dalteren.Common;
+using GalviMex;
+using PelviVex;
 using SelvaRa.API;
 using SelvaRa.Common;
 using SelvaRa.Models;
@@ -24,6 +26,7 @@ using System.Runtime.InteropServices;
 using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using System.Windows.Forms;
+using OfficeToPdfHelper = JalnoTra.Common.OfficeToPdfHelper;
 
 namespace PdfiumViewer
 {
@@ -883,7 +886,7 @@ namespace PdfiumViewer
                     var Height = _signImage.Height;
 
                     _vsScrollValue = _renderer.VSPosition;
-                    SignPDF(targetBmp, Width, Height, pointX, pointY - (int)(Height / 1.3333333333333333), _signType, _pages, PdfPoint.Page + 1, _bWatermark, _watermark, pin, ukeyType);
+                    SignPDF(targetBmp, Height, Width, pointX, pointY - (int)(Height / 1.3333333333333333), _signType, _pages, PdfPoint.Page + 1, _bWatermark, _watermark, pin, ukeyType);
 
                     if (!_continue)
                     {
@@ -1111,7 +1114,7 @@ namespace PdfiumViewer
                             Directory.CreateDirectory(_tempFolder + @"\Signet");
                         }
                         targetBmp = _tempFolder + @"\Signet\" + Guid.NewGuid().ToString() + ".png";
-                        _signImage.Save(targetBmp);
+                        using (FileStream bmpFile = File.Create(targetBmp)) _signImage.Save(bmpFile, System.Drawing.Imaging.ImageFormat.Png);//经托管文件流保存（Mono 的 GDI+ 直接按原样使用 \ 路径）
 
                         var bitmap = PicSized((Bitmap)frmsign._signImage, _renderer.Zoom / _defaultRate * Math.Round(_physicalRate == 0 ? 1 : _physicalRate, 2));
                         SetCursor(bitmap, new Point(0, 0), this, _renderer.Zoom / (96.0 / 72));//光标大小始终不变

@@ -1,6 +1,7 @@
 using SelvaRa.Models.API.ESignet;
 using iTextSharp.Prinera;
 using iTextSharp.Prinera.Key;
+using PelviVex;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -170,6 +171,7 @@ namespace PdfiumViewer
 
         private void BandData_SignetList()
         {
+            this.LoadServerSignets();
         }
 
         /// <summary>
@@ -428,7 +430,7 @@ namespace PdfiumViewer
             {
                 MessageBox.Show("请先输入签章密码再进行操作！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
-            else if (string.IsNullOrEmpty(this.txtKey.Text) && this.SignType == 4)
+            else if (string.IsNullOrEmpty(this.txtKey.Text) && this.SignType == 5)
             {
                 MessageBox.Show("请先输入签章关键字再进行操作！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }

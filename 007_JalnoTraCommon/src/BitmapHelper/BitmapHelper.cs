@@ -169,7 +169,7 @@ int nHeightSrc, int dwRop);
         }
         /// <summary>
         /// 骑缝章切图（009 PDFAPIHelper.SignPDFQF 调用）：切成 ClassCount 份，存为 targetPath\Cut_H{j}.Png（竖向 Cut_V{j}），
-        /// width/height 返回每份的像素尺寸。以 DrawImage 复制，不用 gdi32 的 BitBlt（Mono 下也可用）。
+        /// width/height 返回每份的像素尺寸。以 DrawImage 复制，不用 gdi32 的 BitBlt，经托管文件流保存（Mono 下也可用）。
         /// </summary>
         public bool CutPictrueToStream(string sourceFile, int ClassCount, bool horizontal, string targetPath, ref int width, ref int height)
         {
@@ -185,7 +185,10 @@ int nHeightSrc, int dwRop);
                         gnew.Clear(System.Drawing.Color.Transparent);
                         var src = horizontal ? new System.Drawing.Rectangle(j * width, 0, width, height) : new System.Drawing.Rectangle(0, j * height, width, height);
                         gnew.DrawImage(BmpSource, new System.Drawing.Rectangle(0, 0, width, height), src, GraphicsUnit.Pixel);
-                        bmpNew.Save(targetPath + "\\Cut_" + (horizontal ? "H" : "V") + j.ToString() + ".Png", System.Drawing.Imaging.ImageFormat.Png);
+                        using (FileStream file = File.Create(targetPath + "\\Cut_" + (horizontal ? "H" : "V") + j.ToString() + ".Png"))
+                        {
+                            bmpNew.Save(file, System.Drawing.Imaging.ImageFormat.Png);
+                        }
                     }
                 }
             }
