@@ -115,7 +115,12 @@ CREATE TABLE t_signet_carve_info (
     sc_receiver_LinkWay nvarchar(100) NULL,
     sc_receiver_person nvarchar(100) NULL,
     sc_status nvarchar(100) NULL,
-    sc_memo nvarchar(100) NULL
+    sc_memo nvarchar(100) NULL,
+    sc_carve_date datetime NULL,
+    sc_deliver_date datetime NULL,
+    sc_send_date datetime NULL,
+    sc_receive_date datetime NULL,
+    sc_receiver_date datetime NULL
 );
 CREATE TABLE t_signet_repeal (
     sr_signet_id nvarchar(100) NULL,
@@ -126,6 +131,7 @@ CREATE TABLE t_signet_repeal (
 CREATE TABLE t_signet_cancel_info (
     sci_signet_id nvarchar(100) NULL,
     sci_applicant nvarchar(100) NULL,
+    sci_apply_date datetime NULL,
     sci_approver nvarchar(100) NULL,
     sci_who_cancel nvarchar(100) NULL,
     sci_cancel_date datetime NULL,
@@ -242,6 +248,9 @@ CREATE TABLE t_carve_device (
     cd_specification nvarchar(100) NULL,
     cd_type nvarchar(100) NULL,
     cd_corp_id nvarchar(100) NULL,
+    cd_prod_date datetime NULL,
+    cd_start_date datetime NULL,
+    cd_cancel_date datetime NULL,
     cd_cancel_reason nvarchar(100) NULL,
     cd_status nvarchar(100) NULL,
     cd_memo nvarchar(100) NULL
@@ -365,6 +374,8 @@ CREATE TABLE t_corporation (
     co_other_no nvarchar(100) NULL,
     co_password nvarchar(100) NULL,
     co_creator nvarchar(100) NULL,
+    co_create_date datetime NULL,
+    co_cancel_date datetime NULL,
     co_who_cancel nvarchar(100) NULL,
     co_cancel_type nvarchar(100) NULL,
     co_cancel_reason nvarchar(100) NULL,
