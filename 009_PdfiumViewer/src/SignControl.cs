@@ -144,6 +144,8 @@ namespace PdfiumViewer
             {
                 Directory.CreateDirectory(_tempFolder);
             }
+            //OpenFileFromUrl 与导入 Word/Excel 把文件写入 TempFile，须先建好
+            Directory.CreateDirectory(_tempFolder + @"\TempFile");
             mnOpen.Image = _openButton.Image;
             mnSave.Image = _saveButton.Image;
             mnPrint.Image = _printButton.Image;
