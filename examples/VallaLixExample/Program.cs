@@ -120,8 +120,10 @@ namespace VallaLixExample
             statUser.Renvatias.Add("330100000001");
             Show("按类型统计", signets.SignetStatisticByType("2000-01-01", "2100-01-01", statUser));
             Show("按登记机关统计", signets.SignetStatisticByRegDept("2000-01-01", "2100-01-01", "", statUser));
+            Show("按单位类型统计", signets.SignetStatisticByCorType("2000-01-01", "2100-01-01", "", statUser));
+            Show("按单位性质统计", signets.SignetStatisticByCorClass("2000-01-01", "2100-01-01", "", statUser));
             Show("按刻章单位统计", signets.SignetStatisticByCarveCorp("2000-01-01", "2100-01-01", "", "330100000001"));
-            Console.WriteLine("印章数: " + signets.GetCount("select count(*) from t_signet"));
+            Console.WriteLine("印章数: " + signets.GetCount("select count(*) from t_signet") + " 库中表数: " + signets.GetSignetDataTables().Rows.Count);
             Show("分页列表", signets.GetList(10, 1, "t_signet", "se_signet_id", "se_status='1'", "se_signet_id,se_content,se_status", "se_signet_id", false).Tables[0]);
             Show("登记库分页列表", signets.GetRemoteList(10, 1, "t_signet", "se_signet_id", "", "se_signet_id,se_status,se_mark_id", "se_signet_id", false).Tables[0]);
 
