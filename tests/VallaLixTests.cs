@@ -198,6 +198,7 @@ namespace Security.Tests
             byte[] head = File.ReadAllBytes(dat).Take(12).ToArray();
             Assert.Equal(0x55AA5A5A, BitConverter.ToInt32(head, 0));
             Assert.Equal(200, BitConverter.ToInt32(head, 4));
+            Assert.Empty(helper.GetSignetMark(id).Tables[0].Rows.Cast<DataRow>());   // 本地库不存印模记录（发布时写到登记库）
         }
 
         [Fact]

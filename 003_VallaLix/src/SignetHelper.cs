@@ -167,7 +167,7 @@ namespace VallaLix
         public DataSet GetSignetMark(string signetId)
         {
             StringBuilder strSql = new StringBuilder();
-            strSql.Append(@"select * from t_signet_mark where signetid=@signetId");
+            strSql.Append(@"select * from t_signet_mark where sm_signet_id=@signetId");
             SqlParameter[] parameters ={new SqlParameter("@signetId",SqlDbType.VarChar,50)};
             parameters[0].Value = signetId;
             return MySQLHelper.ExecuteDataset(SqlConnString, MySQLHelper.CreateCommand(strSql.ToString(),parameters));    
