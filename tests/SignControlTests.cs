@@ -81,6 +81,33 @@ namespace Security.Tests
         }
 
         [Fact]
+        public void CloudSignPDF_SM2Seal_SignsAndVerifies()
+        {
+            // TESTKEY0001：SM2 印章，每次签章申请 SM2 证书（SM3withSM2）
+            var result = Cloud(MakePdf(1), Seal("TESTKEY0001"), 0, new[] { 1 }, out byte[] signed);
+            Assert.True(result.Result, result.Message);
+            VerifyPDFResult verify = PDFHelper.VerifyPDF(new MemoryStream(signed));
+            Assert.Equal(1, verify.SignetCount);
+            Assert.True(verify.IsVerify);
+        }
+
+        [Fact]
+        public void CloudSignPDF_ServerKeySeal_SignsAndVerifies()
+        {
+            // TESTKEY0003：IsTimesSign 0，无本地私钥，由服务器以单位私钥签名，证书来自 ClientGetServerCert
+            var seal = Seal("TESTKEY0003");
+            var result = Cloud(MakePdf(1), seal, 0, new[] { 1 }, out byte[] signed);
+            Assert.True(result.Result, result.Message);
+            VerifyPDFResult verify = PDFHelper.VerifyPDF(new MemoryStream(signed));
+            Assert.Equal(1, verify.SignetCount);
+            Assert.True(verify.IsVerify);
+            // 批注签名与 PDF 签名都出自该单位的服务器私钥，证书即其证书
+            VerifyPdfAnnotMod annot = PDFHelper.VerifyPdfAnnot(new MemoryStream(signed), 1, 110, 510);
+            Assert.False(annot.IsTamper);
+            Assert.Contains(seal.CorpName, annot.Cert.SubjectDN.ToString());
+        }
+
+        [Fact]
         public void VerifyPDF_AlteredSignedBytes_NotVerified()
         {
             Assert.True(Cloud(MakePdf(1), Seal("TESTKEY0002"), 0, new[] { 1 }, out byte[] signed).Result);

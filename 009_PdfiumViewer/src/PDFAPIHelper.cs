@@ -666,11 +666,6 @@ namespace PdfiumViewer
         #endregion
 
         /// <summary>
-        /// When both corpName and corpTaxNO are empty, the signer is built from them rather than
-        /// from priKey, and SM3withSM2 is always used. Otherwise the algorithm follows the
-        /// certificate type.
-        /// </summary>
-        /// <summary>
         /// 读取印章图片。没有分辨率信息的 PNG（Mono 的 GDI+ 保存时不写 pHYs）DpiX/DpiY 为 0，按 Windows GDI+ 保存时的 96dpi 处理，
         /// 否则下面的“像素 / dpi × 72”得到无穷大。
         /// </summary>
@@ -684,9 +679,14 @@ namespace PdfiumViewer
             return image;
         }
 
+        /// <summary>
+        /// When there is no priKey (IsTimesSign 0), the signer is built from corpName and corpTaxNO
+        /// (the server signs with the company key), and SM3withSM2 is always used. Otherwise the
+        /// algorithm follows the certificate type.
+        /// </summary>
         private static byte[] GetAnnotSignedValue(bool sm2, string corpName, string corpTaxNO, AsymmetricKeyParameter priKey, byte[] annotHash)
         {
-            if (string.IsNullOrEmpty(corpName) && string.IsNullOrEmpty(corpTaxNO))//无私钥
+            if (priKey == null)//无私钥：由服务器以单位名称、税号对应的单位私钥签名
             {
                 SignatureAnnotation sa1 = new SignatureAnnotation(corpName, corpTaxNO);
                 return sa1.Sign(annotHash, "SM3withSM2");
