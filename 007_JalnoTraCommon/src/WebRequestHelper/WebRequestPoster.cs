@@ -1,6 +1,4 @@
-using System.IO;
-using System.Net;
-using System.Text;
+using JalnoTra.Common.Helper;
 
 namespace JalnoTra.Common.WebRequestHelper
 {
@@ -10,24 +8,11 @@ namespace JalnoTra.Common.WebRequestHelper
     public class WebRequestPoster
     {
         /// <summary>
-        /// POST 请求体（UTF-8），返回响应文本
+        /// POST 请求体（JSON），返回响应文本；交给 HTTPUtil.PostJSON
         /// </summary>
         public static string Post(string url, string body)
         {
-            HttpWebRequest req = (HttpWebRequest)WebRequest.Create(url);
-            req.Method = "POST";
-            req.ContentType = "application/json";
-            byte[] data = Encoding.UTF8.GetBytes(body ?? "");
-            req.ContentLength = data.Length;
-            using (Stream s = req.GetRequestStream())
-            {
-                s.Write(data, 0, data.Length);
-            }
-            using (HttpWebResponse res = (HttpWebResponse)req.GetResponse())
-            using (StreamReader reader = new StreamReader(res.GetResponseStream(), Encoding.UTF8))
-            {
-                return reader.ReadToEnd();
-            }
+            return HTTPUtil.PostJSON(url, body);
         }
     }
 }
