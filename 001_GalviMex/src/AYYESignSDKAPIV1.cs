@@ -500,7 +500,7 @@ namespace GalviMex
                         }
                         if (_bounds.Count <= 0)
                         {
-                            spr.Message = "未找到关键字：" + keyword; // 未找到关键字时返回失败结果（原先返回 null，调用方读 spr.Result 出错）
+                            spr.Message = "未找到关键字：" + keyword; // 未找到关键字时返回失败结果
                             return spr;
                         }
                         MemoryTributary ms = new MemoryTributary();
@@ -730,7 +730,7 @@ namespace GalviMex
                         }
                         if (_bounds.Count <= 0)
                         {
-                            spr.Message = "未找到关键字：" + keyword; // 未找到关键字时返回失败结果（原先返回 null，调用方读 spr.Result 出错）
+                            spr.Message = "未找到关键字：" + keyword; // 未找到关键字时返回失败结果
                             return spr;
                         }
                         MemoryTributary ms = new MemoryTributary();
@@ -962,7 +962,7 @@ namespace GalviMex
                         }
                         if (_bounds.Count <= 0)
                         {
-                            spr.Message = "未找到关键字：" + keyword; // 未找到关键字时返回失败结果（原先返回 null，调用方读 spr.Result 出错）
+                            spr.Message = "未找到关键字：" + keyword; // 未找到关键字时返回失败结果
                             return spr;
                         }
                         MemoryTributary ms = new MemoryTributary();

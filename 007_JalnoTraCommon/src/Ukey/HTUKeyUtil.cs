@@ -103,8 +103,7 @@ namespace JalnoTra.Common.Ukey
             if (rv != 0)
                 throw new HTException("SKF_DigestInit-->" + rv.ToString("x8"));
 
-            // The whole of bSignData is hashed (a fixed 123 left other lengths unsigned or read past
-            // the array).
+            // The whole of bSignData is hashed.
             int nDataLen = bSignData.Length;
 
             rv = SKF_Map.SKF_DigestUpdate(hHash, bSignData, nDataLen);
@@ -131,7 +130,7 @@ namespace JalnoTra.Common.Ukey
                 throw new HTException("SKF_ECCSignData-->" + rv.ToString("x8"));
 
             // The result is laid out as r followed by s, 32 bytes each: the low 32 bytes of the
-            // 64-byte fields (removing every zero byte also dropped zeros inside r or s).
+            // 64-byte fields.
             signatureData = new byte[64];
             byte[] temp = signData.r.Skip(32).ToArray();
 

@@ -107,7 +107,7 @@ namespace JalnoTra.Common.Ukey
                 throw new HTException("SKF_ECCSignData-->" + result.ToString("x8"));
 
             // The result holds r followed by s in one 64-byte array: the low 32 bytes of each
-            // 64-byte field (removing every zero byte also dropped zeros inside r or s).
+            // 64-byte field.
             signatureData = new byte[64];
             byte[] signr = signData.r.Skip(32).ToArray();
             byte[] signs = signData.s.Skip(32).ToArray();
