@@ -7,6 +7,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
+using JalnoTra.Entity;
 using JalnoTra.Common;
 using JalnoTra.Common.Global;
 using System.Collections.Generic;
