@@ -15,7 +15,7 @@ namespace PelviVex.Business
         /// </summary>
         private static string CertUrl
         {
-            get { return ConfigurationManager.AppSettings["ZHCertUrl"] ?? "http://127.0.0.1:18080/"; }
+            get { return ConfigurationManager.AppSettings["ZHCertUrl"]; }
         }
 
         public static ZHCertReturn ApplyAdminCert(Dictionary<string, object> name, string p10, string validity, Dictionary<string, object> contact, string userType, string esid)
