@@ -3,7 +3,7 @@
 // CA（ZHCertHelper.ApplyAdminCert、007 KeyOrderService.aspx、西藏 CA SOAP）、OCR/CommonServices SOAP、
 // 招行支付（总答未支付）、微信 token/消息、区块链存证、007 SOF_Map 本地密钥服务，以及 007 Email 的 SMTP 收件箱。
 // 只在 127.0.0.1 上监听；每个回答都由请求算出；印章、密码、次数来自旁边的 data.json，证书由启动时生成的测试 CA 签发。
-// 用法：ServiceStandIn.exe [HTTP端口=18080] [SMTP端口=18025] [其它HTTP端口...]
+// 用法：ServiceStandIn.exe [HTTP端口=18080] [SMTP端口=18025]
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -46,8 +46,6 @@ namespace ServiceStandIn
     {
         public string Body, ContentType = "application/json; charset=utf-8";
         public int Status = 200;
-        public static Reply Xml(string xml) => new Reply { Body = xml, ContentType = "text/xml; charset=utf-8" };
-        public static Reply Text(string s) => new Reply { Body = s, ContentType = "text/plain; charset=utf-8" };
         /// <summary>SOAP 回答：与请求同一信封版本</summary>
         public static Reply Soap(Req r, XElement content)
         {
@@ -77,8 +75,7 @@ namespace ServiceStandIn
             Smtp.Start(smtpPort);
 
             var listener = new HttpListener();
-            foreach (var p in new[] { port }.Concat(args.Skip(2).Select(int.Parse)))
-                listener.Prefixes.Add("http://127.0.0.1:" + p + "/");
+            listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
             listener.Start();
             Console.WriteLine("ServiceStandIn: http " + string.Join(",", listener.Prefixes) + " smtp 127.0.0.1:" + smtpPort + " data " + dataFile);
             while (true)

@@ -30,7 +30,7 @@ namespace ServiceStandIn
 
         public static void Register()
         {
-            Func<Req, object> list = r =>
+            Program.Map("api/ESignet/GetSignets", r =>
             {
                 var q = Store.Seals.Where(s =>
                     (string.IsNullOrEmpty(r["KeySn"]) || string.Equals(s.KeySn, r["KeySn"], StringComparison.OrdinalIgnoreCase))
@@ -38,9 +38,7 @@ namespace ServiceStandIn
                     && (string.IsNullOrEmpty(r["Phone"]) || s.AdminPhone == r["Phone"] || s.AssignPhone == r["Phone"])).ToList();
                 if (q.Count == 0) return Ret(1, "未找到印章");
                 return Ret(0, "成功", new JObject { ["Signets"] = new JArray(q.Select(s => s.ToItem())) });
-            };
-            Program.Map("api/ESignet/GetSignets", list);
-            Program.Map("api/ESignet/Signets", list);
+            });
 
             // 单位的服务器端密钥：默认 SM2；请求带 CAType "RSA" 或 Algorithm 含 RSA 时用该单位的 RSA 密钥
             Func<Req, bool> rsa = r => string.Equals(r["CAType"], "RSA", StringComparison.OrdinalIgnoreCase)
@@ -76,14 +74,12 @@ namespace ServiceStandIn
                 return Ret(0, "成功", new JObject { ["CertData"] = Convert.ToBase64String(cert.GetEncoded()) });
             });
 
-            Func<Req, object> verifyPwd = r =>
+            Program.Map("api/ESignet/VerifySignPassword", r =>
             {
                 var s = Store.ByKeySn(r["KeySn"]);
                 if (s == null) return Ret(10006, "印章不存在");
                 return s.Password == r["SignaturePwd"] ? Ret(0, "成功") : Ret(10004, "签章密码错误");
-            };
-            Program.Map("api/ESignet/VerifySignPassword", verifyPwd);
-            Program.Map("api/ESignet/ClientVerifyPwd", verifyPwd);
+            });
 
             Program.Map("api/ESignet/TimesSignSuccess", r =>
             {
@@ -96,15 +92,8 @@ namespace ServiceStandIn
                 return Ret(0, "成功");
             });
 
-            Program.Map("api/ESignet/AddSignLog", r =>
-            {
-                var log = new JObject();
-                foreach (var k in new[] { "SignetName", "KeySn", "FileName", "AdminPhone", "AssignPhone", "PrintIP" }) log[k] = r[k];
-                log["Time"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
-                Store.SignLogs.Add(log);
-                return Ret(0, "成功");
-            });
-            Program.Map("api/ESignet/SignLogs", r => new JArray(Store.SignLogs));
+            // 签章日志：调用方不读回，只确认日志所记的印章存在
+            Program.Map("api/ESignet/AddSignLog", r => Store.ByKeySn(r["KeySn"]) == null ? Ret(10006, "印章不存在") : Ret(0, "成功"));
         }
     }
 

@@ -61,7 +61,6 @@ namespace ServiceStandIn
         /// <summary>单位（统一信用代码）+ 算法（SM2/RSA）→ 服务器端签名密钥与证书，首次用到时生成</summary>
         static readonly Dictionary<string, Tuple<AsymmetricCipherKeyPair, Org.BouncyCastle.X509.X509Certificate>> corps =
             new Dictionary<string, Tuple<AsymmetricCipherKeyPair, Org.BouncyCastle.X509.X509Certificate>>();
-        public static readonly List<JObject> SignLogs = new List<JObject>();
 
         public static void Load(string file)
         {
