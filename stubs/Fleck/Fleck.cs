@@ -21,9 +21,7 @@ namespace Fleck
     {
         public static LogLevel Level = LogLevel.Info;
 
-        public static void Debug(string message) { Write(LogLevel.Debug, message); }
         public static void Info(string message) { Write(LogLevel.Info, message); }
-        public static void Warn(string message) { Write(LogLevel.Warn, message); }
         public static void Error(string message) { Write(LogLevel.Error, message); }
 
         private static void Write(LogLevel level, string message)
@@ -37,8 +35,6 @@ namespace Fleck
     {
         string Origin { get; }
         string ClientIpAddress { get; }
-        int ClientPort { get; }
-        string Path { get; }
     }
 
     public interface IWebSocketConnection
@@ -46,40 +42,29 @@ namespace Fleck
         Action OnOpen { get; set; }
         Action OnClose { get; set; }
         Action<string> OnMessage { get; set; }
-        Action<Exception> OnError { get; set; }
         void Send(string message);
-        void Close();
         IWebSocketConnectionInfo ConnectionInfo { get; }
     }
 
     /// <summary>
     /// WebSocket 服务端：location 形如 ws://127.0.0.1:8081，Start 后每个新连接先交给 config 设置回调
     /// </summary>
-    public class WebSocketServer : IDisposable
+    public class WebSocketServer
     {
         private readonly WebSocketSharp.Server.WebSocketServer _server;
+        private readonly string _location;
 
         public WebSocketServer(string location)
         {
-            Location = location;
+            _location = location;
             _server = new WebSocketSharp.Server.WebSocketServer(location);
         }
-
-        public string Location { get; private set; }
-
-        public int Port { get { return _server.Port; } }
 
         public void Start(Action<IWebSocketConnection> config)
         {
             _server.AddWebSocketService<Behavior>("/", () => new Behavior(config));
             _server.Start();
-            FleckLog.Info("Server started at " + Location);
-        }
-
-        public void Dispose()
-        {
-            if (_server.IsListening)
-                _server.Stop();
+            FleckLog.Info("Server started at " + _location);
         }
 
         /// <summary>
@@ -95,24 +80,18 @@ namespace Fleck
                 OnOpen = () => { };
                 OnClose = () => { };
                 OnMessage = x => { };
-                OnError = x => { };
             }
 
             public Action OnOpen { get; set; }
             public Action OnClose { get; set; }
             public Action<string> OnMessage { get; set; }
-            public Action<Exception> OnError { get; set; }
 
             public IWebSocketConnectionInfo ConnectionInfo { get { return this; } }
 
             public string Origin { get { return _behavior.Ctx.Origin; } }
             public string ClientIpAddress { get { return _behavior.Ctx.UserEndPoint.Address.ToString(); } }
-            public int ClientPort { get { return _behavior.Ctx.UserEndPoint.Port; } }
-            public string Path { get { return _behavior.Ctx.RequestUri.AbsolutePath; } }
 
             public void Send(string message) { _behavior.SendText(message); }
-
-            public void Close() { _behavior.CloseSelf(); }
         }
 
         private class Behavior : WebSocketBehavior
@@ -134,8 +113,6 @@ namespace Fleck
                     Send(message);
             }
 
-            public void CloseSelf() { Sessions.CloseSession(ID); }
-
             protected override void OnOpen()
             {
                 _config(_connection);
@@ -151,12 +128,6 @@ namespace Fleck
             protected override void OnClose(CloseEventArgs e)
             {
                 _connection.OnClose();
-            }
-
-            protected override void OnError(ErrorEventArgs e)
-            {
-                FleckLog.Error(e.Message);
-                _connection.OnError(e.Exception);
             }
         }
     }
