@@ -33,7 +33,7 @@ namespace iTextSharp.text.pdf
         // iText 5 的 PdfArray 可直接 foreach
         public static IEnumerator<PdfObject> GetEnumerator(this PdfArray array) => array.ArrayList.GetEnumerator();
 
-        // iText 5 的 PdfSignatureAppearance.RenderingMode.GRAPHIC / SignatureRenderingMode
+        // iText 5 的 PdfSignatureAppearance.RenderingMode.GRAPHIC / SignatureRenderingMode（调用方只设 GRAPHIC）
         extension(PdfSignatureAppearance)
         {
             public static SignatureRenderingModes RenderingMode => SignatureRenderingModes.Instance;
@@ -42,15 +42,13 @@ namespace iTextSharp.text.pdf
         extension(PdfSignatureAppearance appearance)
         {
             /// <summary>
-            /// GRAPHIC：签名外观只画 SignatureGraphic（铺满签名框）；其余按 LGPLv2 的 Render 画
+            /// GRAPHIC：签名外观只画 SignatureGraphic（按比例放进签名框并居中）
             /// </summary>
             public SignatureRenderingMode SignatureRenderingMode
             {
-                get => appearance.Render == PdfSignatureAppearance.SignatureRender.NameAndDescription ? SignatureRenderingMode.NAME_AND_DESCRIPTION
-                    : appearance.Render == PdfSignatureAppearance.SignatureRender.GraphicAndDescription ? SignatureRenderingMode.GRAPHIC_AND_DESCRIPTION : SignatureRenderingMode.DESCRIPTION;
                 set
                 {
-                    if (value == SignatureRenderingMode.GRAPHIC && appearance.SignatureGraphic != null && appearance.Rect != null)
+                    if (appearance.SignatureGraphic != null && appearance.Rect != null)
                     {
                         Image img = Image.GetInstance(appearance.SignatureGraphic);
                         Rectangle r = appearance.Rect;
@@ -58,14 +56,13 @@ namespace iTextSharp.text.pdf
                         img.SetAbsolutePosition((r.Width - img.ScaledWidth) / 2, (r.Height - img.ScaledHeight) / 2);
                         appearance.GetLayer(2).AddImage(img);
                     }
-                    appearance.Render = value == SignatureRenderingMode.NAME_AND_DESCRIPTION ? PdfSignatureAppearance.SignatureRender.NameAndDescription
-                        : value == SignatureRenderingMode.DESCRIPTION ? PdfSignatureAppearance.SignatureRender.Description : PdfSignatureAppearance.SignatureRender.GraphicAndDescription;
+                    appearance.Render = PdfSignatureAppearance.SignatureRender.GraphicAndDescription;
                 }
             }
         }
     }
 
-    public enum SignatureRenderingMode { DESCRIPTION, NAME_AND_DESCRIPTION, GRAPHIC_AND_DESCRIPTION, GRAPHIC }
+    public enum SignatureRenderingMode { GRAPHIC }
 
     /// <summary>
     /// 让 PdfSignatureAppearance.RenderingMode.GRAPHIC 这种 iText 5 写法可用
@@ -73,9 +70,6 @@ namespace iTextSharp.text.pdf
     public sealed class SignatureRenderingModes
     {
         internal static readonly SignatureRenderingModes Instance = new SignatureRenderingModes();
-        public SignatureRenderingMode DESCRIPTION => SignatureRenderingMode.DESCRIPTION;
-        public SignatureRenderingMode NAME_AND_DESCRIPTION => SignatureRenderingMode.NAME_AND_DESCRIPTION;
-        public SignatureRenderingMode GRAPHIC_AND_DESCRIPTION => SignatureRenderingMode.GRAPHIC_AND_DESCRIPTION;
         public SignatureRenderingMode GRAPHIC => SignatureRenderingMode.GRAPHIC;
     }
 }
@@ -103,7 +97,6 @@ namespace iTextSharp.text.pdf.security
         extension(CryptoStandard)
         {
             public static CryptoStandard CMS => CryptoStandard.Cms;
-            public static CryptoStandard CADES => CryptoStandard.Cades;
         }
     }
 }
