@@ -25,7 +25,6 @@ namespace PdfiumViewer
         IList<SizeF> PageSizes { get; }
         PdfMatches Search(string text, bool matchCase, bool wholeWord);
         PdfMatches Search(string text, bool matchCase, bool wholeWord, int page);
-        PdfMatches Search(string text, bool matchCase, bool wholeWord, int startPage, int endPage);
         IList<PdfRectangle> GetTextBounds(PdfTextSpan textSpan);
         PdfInformation GetInformation();
     }
@@ -98,7 +97,7 @@ namespace PdfiumViewer
             return Search(text, matchCase, wholeWord, page, page);
         }
 
-        public PdfMatches Search(string text, bool matchCase, bool wholeWord, int startPage, int endPage)
+        private PdfMatches Search(string text, bool matchCase, bool wholeWord, int startPage, int endPage)
         {
             var matches = new List<PdfMatch>();
             var comparison = matchCase ? StringComparison.Ordinal : StringComparison.OrdinalIgnoreCase;
@@ -116,7 +115,7 @@ namespace PdfiumViewer
                     }
                 }
             }
-            return new PdfMatches(startPage, endPage, matches);
+            return new PdfMatches(matches);
         }
 
         // 与 pdfium 一样：只有前后相邻的 ASCII 字母或数字才算连在一个词里

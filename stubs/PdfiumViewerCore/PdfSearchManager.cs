@@ -19,17 +19,14 @@ namespace PdfiumViewer
         public PdfSearchManager(PdfRenderer renderer)
         {
             _renderer = renderer ?? throw new ArgumentNullException(nameof(renderer));
-            HighlightAllMatches = true;
         }
 
         public bool MatchCase { get; set; }
 
         public bool MatchWholeWord { get; set; }
 
-        public bool HighlightAllMatches { get; set; }
-
         /// <summary>
-        /// 搜索全文；有结果时返回 true
+        /// 搜索全文，标出全部结果；有结果时返回 true
         /// </summary>
         public bool Search(string text)
         {
@@ -42,12 +39,9 @@ namespace PdfiumViewer
             _matches = _renderer.Document.Search(text, MatchCase, MatchWholeWord);
             foreach (PdfMatch match in _matches.Items)
                 _bounds.Add(_renderer.Document.GetTextBounds(match.TextSpan));
-            if (HighlightAllMatches)
-            {
-                foreach (var bounds in _bounds)
-                    foreach (var b in bounds)
-                        _renderer.Markers.Add(new PdfMarker(b.Page, b.Bounds, Color.Yellow));
-            }
+            foreach (var bounds in _bounds)
+                foreach (var b in bounds)
+                    _renderer.Markers.Add(new PdfMarker(b.Page, b.Bounds, Color.Yellow));
             return _matches.Items.Count > 0;
         }
 

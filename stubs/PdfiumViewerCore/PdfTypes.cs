@@ -45,14 +45,10 @@ namespace PdfiumViewer
     /// </summary>
     public class PdfMatches
     {
-        public int StartPage { get; }
-        public int EndPage { get; }
         public IList<PdfMatch> Items { get; }
 
-        public PdfMatches(int startPage, int endPage, IList<PdfMatch> matches)
+        public PdfMatches(IList<PdfMatch> matches)
         {
-            StartPage = startPage;
-            EndPage = endPage;
             Items = new ReadOnlyCollection<PdfMatch>(matches);
         }
     }
