@@ -10,16 +10,9 @@ namespace Aspose
     /// <summary>读入源文档、写出空白 PDF 的共用部分</summary>
     public abstract class OfficeDocumentStandIn : IDisposable
     {
-        protected readonly byte[] Source;
+        protected OfficeDocumentStandIn(string fileName) { File.ReadAllBytes(fileName); }
 
-        protected OfficeDocumentStandIn(string fileName) { Source = File.ReadAllBytes(fileName); }
-
-        protected OfficeDocumentStandIn(Stream stream)
-        {
-            var ms = new MemoryStream();
-            stream.CopyTo(ms);
-            Source = ms.ToArray();
-        }
+        protected OfficeDocumentStandIn(Stream stream) { stream.CopyTo(Stream.Null); }
 
         protected void SavePdf(Stream output)
         {

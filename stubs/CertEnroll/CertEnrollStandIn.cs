@@ -14,16 +14,16 @@ using Org.BouncyCastle.Security;
 
 namespace CERTENROLLLib
 {
-    public enum X509KeySpec { XCN_AT_NONE = 0, XCN_AT_KEYEXCHANGE = 1, XCN_AT_SIGNATURE = 2 }
+    // 枚举只有调用方用到的值
+    public enum X509KeySpec { XCN_AT_KEYEXCHANGE = 1 }
 
-    [Flags]
-    public enum X509PrivateKeyUsageFlags { XCN_NCRYPT_ALLOW_USAGES_NONE = 0, XCN_NCRYPT_ALLOW_DECRYPT_FLAG = 1, XCN_NCRYPT_ALLOW_SIGNING_FLAG = 2, XCN_NCRYPT_ALLOW_KEY_AGREEMENT_FLAG = 4, XCN_NCRYPT_ALLOW_ALL_USAGES = 0xffffff }
+    public enum X509PrivateKeyUsageFlags { XCN_NCRYPT_ALLOW_ALL_USAGES = 0xffffff }
 
-    public enum X509CertificateEnrollmentContext { ContextUser = 1, ContextMachine = 2, ContextAdministratorForceMachine = 3 }
+    public enum X509CertificateEnrollmentContext { ContextUser = 1 }
 
     public enum X500NameFlags { XCN_CERT_NAME_STR_NONE = 0 }
 
-    public enum EncodingType { XCN_CRYPT_STRING_BASE64HEADER = 0, XCN_CRYPT_STRING_BASE64 = 1, XCN_CRYPT_STRING_BINARY = 2 }
+    public enum EncodingType { XCN_CRYPT_STRING_BASE64 = 1 }
 
     public enum CERTENROLL_OBJECTID { XCN_OID_RSA_SHA1RSA = 1 }
 
