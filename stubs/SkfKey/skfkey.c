@@ -6,7 +6,7 @@
  *   <dir>/<应用>/con/<容器>/sign.key  SM2 签名密钥（首次使用时生成；私钥与公钥的十六进制）
  *   <dir>/<应用>/con/<容器>/sign.cer、enc.cer  导入的签名/加密证书（DER）
  * 只有 007 HTUKeyUtil/HTUKeyUtil2/LMUKeyUtil 调用的函数；SM2/SM3 交给 OpenSSL 3。
- * 没有 RSA 密钥，RSA 相关函数返回 SAR_NOTSUPPORTYETERR/SAR_KEYNOTFOUNTERR。
+ * 没有 RSA 密钥，SKF_RSAPriKeyEncrypt 返回 SAR_KEYNOTFOUNTERR。
  * 构建：stubs/SkfKey/build.sh（gcc，链接 libcrypto），得到 stubs/SkfKey/bin/libskfkey.so。
  */
 #define OPENSSL_SUPPRESS_DEPRECATED
@@ -55,7 +55,6 @@ typedef struct {
     uint32_t AlgSymCap, AlgAsymCap, AlgHashCap, DevAuthAlgId, TotalSpace, FreeSpace, MaxECCBufferSize, MaxBufferSize;
     uint8_t Reserved[64];
 } DEVINFO;
-typedef struct { char FileName[32]; uint32_t FileSize, ReadRights, WriteRights; } FILEATTRIBUTE;
 typedef struct { uint32_t BitLen; uint8_t X[64]; uint8_t Y[64]; } ECCPUBLICKEYBLOB;
 typedef struct { uint8_t r[64]; uint8_t s[64]; } ECCSIGNATUREBLOB;
 #pragma pack(pop)
@@ -171,11 +170,6 @@ LONG32 SKF_ConnectDev(const char *szName, void **phDev)
     devdir(d, sizeof d); *phDev = newh(d); return SAR_OK;
 }
 LONG32 SKF_DisConnectDev(void *hDev) { free(hDev); return SAR_OK; }
-LONG32 SKF_SetLabel(HND *hDev, const char *szLabel)
-{
-    char p[1100]; if (!hDev) return SAR_INVALIDHANDLEERR;
-    snprintf(p, sizeof p, "%s/label", hDev->path); return writeall(p, szLabel, (long)strlen(szLabel));
-}
 LONG32 SKF_GetDevInfo(HND *hDev, DEVINFO *pInfo)
 {
     char p[1100]; unsigned char sn[8]; int i;
@@ -184,8 +178,7 @@ LONG32 SKF_GetDevInfo(HND *hDev, DEVINFO *pInfo)
     pInfo->Version.major = 1; pInfo->HWVersion.major = 1; pInfo->FirmwareVersion.major = 1;
     strcpy(pInfo->Manufacturer, "Software SKF key (stand-in)");
     strcpy(pInfo->Issuer, "Software SKF key (stand-in)");
-    snprintf(p, sizeof p, "%s/label", hDev->path);
-    if (readall(p, (unsigned char *)pInfo->Label, 31) < 0) strcpy(pInfo->Label, DEV_NAME);
+    strcpy(pInfo->Label, DEV_NAME);
     snprintf(p, sizeof p, "%s/serial", hDev->path);
     if (readall(p, (unsigned char *)pInfo->SerialNumber, 31) <= 0) {   /* 序列号首次使用时随机生成 */
         RAND_bytes(sn, sizeof sn);
@@ -238,12 +231,6 @@ LONG32 SKF_VerifyPIN(HND *hApp, LONG32 ulPINType, const char *szPIN, LONG32 *pul
     if (strcmp(pin, szPIN) != 0) return SAR_PIN_INCORRECT;
     hApp->logged = 1; return SAR_OK;
 }
-LONG32 SKF_ChangePIN(HND *hApp, LONG32 ulPINType, const char *szOldPin, const char *szNewPin, LONG32 *pulRetryCount)
-{
-    char p[1100]; LONG32 rv = SKF_VerifyPIN(hApp, ulPINType, szOldPin, pulRetryCount);
-    if (rv != SAR_OK) return rv;
-    snprintf(p, sizeof p, "%s/pin", hApp->path); return writeall(p, szNewPin, (long)strlen(szNewPin));
-}
 
 /* ---------- 文件 ---------- */
 static void filepath(HND *hApp, const char *name, char *p, size_t n) { snprintf(p, n, "%s/files/%s", hApp->path, name); }
@@ -251,14 +238,6 @@ LONG32 SKF_EnumFiles(HND *hApp, char *szFileList, LONG32 *pulSize)
 {
     char p[1100]; if (!hApp) return SAR_INVALIDHANDLEERR;
     snprintf(p, sizeof p, "%s/files", hApp->path); return listdir(p, 0, szFileList, pulSize);
-}
-LONG32 SKF_GetFileInfo(HND *hApp, const char *szFileName, FILEATTRIBUTE *pInfo)
-{
-    char p[1200]; long n; if (!hApp) return SAR_INVALIDHANDLEERR;
-    filepath(hApp, szFileName, p, sizeof p);
-    if ((n = readall(p, NULL, 0)) < 0) return SAR_FILE_NOT_EXIST;
-    memset(pInfo, 0, sizeof *pInfo); snprintf(pInfo->FileName, 32, "%s", szFileName);
-    pInfo->FileSize = (uint32_t)n; pInfo->ReadRights = 0xFF; pInfo->WriteRights = 0x10; return SAR_OK;
 }
 LONG32 SKF_CreateFile(HND *hApp, const char *szFileName, LONG32 ulFileSize, LONG32 ulReadRights, LONG32 ulWriteRights)
 {
@@ -312,15 +291,6 @@ LONG32 SKF_OpenContainer(HND *hApp, const char *szContainerName, void **phContai
     snprintf(p, sizeof p, "%s/con/%s", hApp->path, szContainerName);
     if (!exists(p)) return SAR_INVALIDPARAMERR;
     h = newh(p); h->logged = hApp->logged; *phContainer = h; return SAR_OK;
-}
-LONG32 SKF_CreateContainer(HND *hApp, const char *szContainerName, void **phContainer)
-{
-    char p[1200]; HND *h;
-    if (!hApp) return SAR_INVALIDHANDLEERR;
-    if (!hApp->logged) return SAR_USER_NOT_LOGGED_IN;
-    snprintf(p, sizeof p, "%s/con/%s", hApp->path, szContainerName);
-    if (exists(p)) return SAR_FILE_ALREADY_EXIST;
-    mkdir(p, 0700); h = newh(p); h->logged = 1; *phContainer = h; return SAR_OK;
 }
 LONG32 SKF_CloseContainer(void *hContainer) { free(hContainer); return SAR_OK; }
 LONG32 SKF_GetConProperty(HND *hCon, LONG32 *pulConProperty)
@@ -427,6 +397,3 @@ LONG32 SKF_ECCVerify(void *hDev, const ECCPUBLICKEYBLOB *pECCPubKeyBlob, const u
 
 /* ---------- RSA：软件 UKey 没有 RSA 密钥 ---------- */
 LONG32 SKF_RSAPriKeyEncrypt(void *hCon, const unsigned char *in, LONG32 inLen, unsigned char *out, LONG32 *outLen) { return SAR_KEYNOTFOUNTERR; }
-LONG32 SKF_GenRSAKeyPair(void *hCon, LONG32 bits, void *pBlob) { return SAR_NOTSUPPORTYETERR; }
-LONG32 SKF_GenExtRSAKey(void *hDev, LONG32 bits, void *pBlob) { return SAR_NOTSUPPORTYETERR; }
-LONG32 SKF_ImportRSAKeyPair(void *hCon, LONG32 alg, const unsigned char *wk, LONG32 wkl, const unsigned char *ed, LONG32 edl) { return SAR_NOTSUPPORTYETERR; }
