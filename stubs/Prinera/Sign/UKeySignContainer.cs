@@ -18,7 +18,6 @@ namespace iTextSharp.Prinera.Sign.Container.V1
     public class UKeySignContainer : IExternalSignatureContainer
     {
         private readonly SESeal _seal;
-        private readonly string _ukeyType;
         private readonly string _pin;
         private Func<byte[], byte[]> _handler;
         private string _fieldName;
@@ -35,13 +34,10 @@ namespace iTextSharp.Prinera.Sign.Container.V1
 
         /// <summary>
         /// 印章、UKey 类型（"WT"、"GM3000"、"ZTXA" 等）与 PIN；没有回调时由 Key 签名，签名者证书为 Key 中的证书
-        /// （各类型都接到同一个软件 Key）
+        /// （各类型都接到同一个软件 Key，所以不看类型）
         /// </summary>
-        public UKeySignContainer(SESeal eseal, string ukeyType, string pin)
+        public UKeySignContainer(SESeal eseal, string ukeyType, string pin) : this(eseal, pin)
         {
-            _seal = eseal;
-            _ukeyType = ukeyType;
-            _pin = pin;
         }
 
         /// <summary>
