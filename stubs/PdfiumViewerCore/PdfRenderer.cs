@@ -110,8 +110,6 @@ namespace PdfiumViewer
 
         public event EventHandler ZoomChanged;
 
-        public event LinkClickEventHandler LinkClick;
-
         public IPdfDocument Document => _document;
 
         public PdfMarkerCollection Markers { get; }
@@ -380,11 +378,6 @@ namespace PdfiumViewer
                         e.Graphics.FillRectangle(brush, r);
                 }
             }
-        }
-
-        protected virtual void OnLinkClick(LinkClickEventArgs e)
-        {
-            LinkClick?.Invoke(this, e);
         }
     }
 }
