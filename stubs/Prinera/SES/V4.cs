@@ -4,22 +4,10 @@ using Org.BouncyCastle.Asn1;
 namespace iTextSharp.Prinera.SES.V4
 {
     /// <summary>
-    /// SES_Header ::= SEQUENCE { ID IA5String ("ES"), version INTEGER (4), Vid IA5String }
+    /// SES_Header ::= SEQUENCE { ID IA5String ("ES"), version INTEGER (4), Vid IA5String }，编码与 V1 相同
     /// </summary>
-    public class SES_Header : Asn1Encodable
+    public class SES_Header : V1.SES_Header
     {
-        public DerInteger Version { get; set; }
-        public DerIA5String Vid { get; set; }
-
-        public static SES_Header GetInstance(object obj)
-        {
-            if (obj == null || obj is SES_Header)
-                return (SES_Header)obj;
-            Asn1Sequence seq = Asn1Sequence.GetInstance(obj);
-            return new SES_Header { Version = DerInteger.GetInstance(seq[1]), Vid = DerIA5String.GetInstance(seq[2]) };
-        }
-
-        public override Asn1Object ToAsn1Object() => new DerSequence(new DerIA5String("ES"), Version, Vid);
     }
 
     /// <summary>
@@ -57,30 +45,10 @@ namespace iTextSharp.Prinera.SES.V4
     }
 
     /// <summary>
-    /// SES_ESPictrueInfo ::= SEQUENCE { type IA5String, data OCTET STRING, width INTEGER, height INTEGER }（宽高单位毫米）
+    /// SES_ESPictrueInfo ::= SEQUENCE { type IA5String, data OCTET STRING, width INTEGER, height INTEGER }（宽高单位毫米），与 V1 相同
     /// </summary>
-    public class SES_ESPictrueInfo : Asn1Encodable
+    public class SES_ESPictrueInfo : V1.SES_ESPictrueInfo
     {
-        public DerIA5String Type { get; set; }
-        public Asn1OctetString Data { get; set; }
-        public DerInteger Width { get; set; }
-        public DerInteger Height { get; set; }
-
-        public static SES_ESPictrueInfo GetInstance(object obj)
-        {
-            if (obj == null || obj is SES_ESPictrueInfo)
-                return (SES_ESPictrueInfo)obj;
-            Asn1Sequence seq = Asn1Sequence.GetInstance(obj);
-            return new SES_ESPictrueInfo
-            {
-                Type = DerIA5String.GetInstance(seq[0]),
-                Data = Asn1OctetString.GetInstance(seq[1]),
-                Width = DerInteger.GetInstance(seq[2]),
-                Height = DerInteger.GetInstance(seq[3])
-            };
-        }
-
-        public override Asn1Object ToAsn1Object() => new DerSequence(Type, Data, Width, Height);
     }
 
     /// <summary>
@@ -88,10 +56,10 @@ namespace iTextSharp.Prinera.SES.V4
     /// </summary>
     public class SES_SealInfo : Asn1Encodable
     {
-        public SES_Header Header { get; set; }
+        public V1.SES_Header Header { get; set; }
         public DerIA5String ESID { get; set; }
         public SES_ESPropertyInfo Property { get; set; }
-        public SES_ESPictrueInfo Pictrue { get; set; }
+        public V1.SES_ESPictrueInfo Pictrue { get; set; }
         public Asn1Sequence ExtDatas { get; set; }
 
         public static SES_SealInfo GetInstance(object obj)
@@ -101,10 +69,10 @@ namespace iTextSharp.Prinera.SES.V4
             Asn1Sequence seq = Asn1Sequence.GetInstance(obj);
             return new SES_SealInfo
             {
-                Header = SES_Header.GetInstance(seq[0]),
+                Header = V1.SES_Header.GetInstance(seq[0]),
                 ESID = DerIA5String.GetInstance(seq[1]),
                 Property = SES_ESPropertyInfo.GetInstance(seq[2]),
-                Pictrue = SES_ESPictrueInfo.GetInstance(seq[3]),
+                Pictrue = V1.SES_ESPictrueInfo.GetInstance(seq[3]),
                 ExtDatas = seq.Count > 4 ? Asn1Sequence.GetInstance(seq[4]) : null
             };
         }
