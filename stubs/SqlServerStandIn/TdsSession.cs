@@ -462,7 +462,7 @@ namespace SqlServerStandIn
             byte type = m[p++];
             switch (type)
             {
-                case 0x26: case 0x68: case 0x6D: case 0x24: case 0x6E: case 0x6F:   // INTN BITN FLTN GUIDN MONEYN DATETIMN
+                case 0x26: case 0x68: case 0x6D: case 0x24: case 0x6F:   // INTN BITN FLTN GUIDN DATETIMN
                     {
                         p++;   // 最大长度
                         int len = m[p++];
@@ -474,7 +474,6 @@ namespace SqlServerStandIn
                             case 0x68: return m[s] != 0;
                             case 0x6D: return len == 4 ? (double)BitConverter.ToSingle(m, s) : BitConverter.ToDouble(m, s);
                             case 0x24: { var g = new byte[16]; Buffer.BlockCopy(m, s, g, 0, 16); return new Guid(g); }
-                            case 0x6E: return len == 4 ? BitConverter.ToInt32(m, s) / 10000m : (((long)BitConverter.ToInt32(m, s) << 32) | BitConverter.ToUInt32(m, s + 4)) / 10000m;
                             default:
                                 return len == 4 ? new DateTime(1900, 1, 1).AddDays(BitConverter.ToUInt16(m, s)).AddMinutes(BitConverter.ToUInt16(m, s + 2))
                                     : new DateTime(1900, 1, 1).AddDays(BitConverter.ToInt32(m, s)).AddMilliseconds(Math.Round(BitConverter.ToUInt32(m, s + 4) / 0.3));
@@ -492,22 +491,6 @@ namespace SqlServerStandIn
                         for (int i = 0; i < 4; i++) data[i] = BitConverter.ToInt32(mag, i * 4);
                         p += len;
                         return new SqlDecimal(prec, scale, pos, data).Value;
-                    }
-                case 0x28: case 0x29: case 0x2A: case 0x2B:   // DATEN TIMEN DATETIME2N DATETIMEOFFSETN
-                    {
-                        byte scale = type == 0x28 ? (byte)0 : m[p++];
-                        int len = m[p++];
-                        if (len == 0) return DBNull.Value;
-                        int s = p; p += len;
-                        int tlen = type == 0x28 ? 0 : (scale <= 2 ? 3 : scale <= 4 ? 4 : 5);
-                        long units = 0;
-                        for (int i = tlen - 1; i >= 0; i--) units = (units << 8) | m[s + i];
-                        long ticks = units * (long)Math.Pow(10, 7 - scale);
-                        if (type == 0x29) return new DateTime(ticks);
-                        int days = m[s + tlen] | (m[s + tlen + 1] << 8) | (m[s + tlen + 2] << 16);
-                        var d = new DateTime(1, 1, 1).AddDays(days).AddTicks(ticks);
-                        if (type == 0x2B) d = d.AddMinutes(BitConverter.ToInt16(m, s + tlen + 3)).ToLocalTime();
-                        return d;
                     }
                 case 0xA7: case 0xAF: case 0xE7: case 0xEF: case 0xA5: case 0xAD:   // varchar char nvarchar nchar varbinary binary
                     {
