@@ -1,6 +1,6 @@
 // 服务替身：007（JalnoTra.Common）调用的其它外部服务——KeyOrderService.aspx（制章进度）、招行聚合支付（总答未支付）、
 // 微信小程序 token 与订阅消息、联盟链存证、OCR/CommonServices 与西藏 CA 的 SOAP 服务、SOF_Map 的本地密钥服务（软件 GM3000）。
-// 账号、密钥、口令取自 data.json；格式见 /work/team/notes-E-to-C.md。
+// 账号、密钥、口令取自 data.json；请求与回答的格式即 007 各调用方所发、所读的格式。
 using System;
 using System.Collections.Generic;
 using System.Linq;

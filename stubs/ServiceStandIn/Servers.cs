@@ -1,6 +1,6 @@
 // 服务替身：电子印章服务器（ServerUrl，009 SelvaRa.API.ESignetHelper 所调）与签名服务器（ServiceUrlPrinera，
 // 002 frmSocketDll.SignCallBackEvent 的 signData/SM2Sign、天津接口）的替身，以及 ZHCertHelper.ApplyAdminCert 的 CA。
-// 请求/回答格式见 /work/team/notes-E-to-G.md、notes-E-to-F.md。
+// 请求与回答的格式即调用方（SelvaRa ESignetHelper 与 005 模型、002 PrineraSignHelper、TJESealHelper、ZHCertHelper）所发、所读的格式。
 using System;
 using System.Linq;
 using System.Text;

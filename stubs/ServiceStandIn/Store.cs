@@ -212,7 +212,7 @@ namespace ServiceStandIn
         }
     }
 
-    /// <summary>印章码加解密：DES/CBC/PKCS7，Key = IV = "PRINERA8"，密文 base64（与 002 Encrypt 约定一致，见 notes-E-to-F）</summary>
+    /// <summary>印章码加解密：DES/CBC/PKCS7，Key = IV = "PRINERA8"，密文 base64（与 002 Encrypt.DESDecrypt 一致）</summary>
     public static class Des
     {
         static readonly byte[] key = Encoding.ASCII.GetBytes("PRINERA8");
