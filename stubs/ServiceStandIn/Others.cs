@@ -9,12 +9,7 @@ using System.Text;
 using System.Xml.Linq;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using Org.BouncyCastle.Asn1.GM;
 using Org.BouncyCastle.Asn1.X509;
-using Org.BouncyCastle.Crypto;
-using Org.BouncyCastle.Crypto.Parameters;
-using Org.BouncyCastle.Pkcs;
-using Org.BouncyCastle.Security;
 using Org.BouncyCastle.X509;
 
 namespace ServiceStandIn
@@ -213,28 +208,23 @@ namespace ServiceStandIn
         }
     }
 
-    /// <summary>SOF 本地密钥服务替身（代替 127.0.0.1:51235/alpha 上驱动 GM3000 的服务）：一只软件钥匙，容器、证书、文件都在内存里</summary>
+    /// <summary>SOF 本地密钥服务替身（代替 127.0.0.1:51235/alpha 上驱动 GM3000 的服务）：一只软件钥匙，容器证书与文件都在内存里；
+    /// 只有调用方（LMUKeyUtil.GenSignet_SOF 与测试）用到的函数</summary>
     public static class Sof
     {
-        const int SAR_FAIL = 0x0A000001, SAR_INDATALENERR = 0x0A000010, SAR_KEYNOTFOUND = 0x0A00001B, SAR_CERTNOTFOUND = 0x0A00001C,
+        const int SAR_FAIL = 0x0A000001, SAR_INDATALENERR = 0x0A000010, SAR_CERTNOTFOUND = 0x0A00001C,
             SAR_DEVICE_REMOVED = 0x0A000023, SAR_PIN_INCORRECT = 0x0A000024, SAR_FILE_ALREADY_EXIST = 0x0A00002F, SAR_FILE_NOT_EXIST = 0x0A000031;
 
-        class Container { public Dictionary<int, AsymmetricCipherKeyPair> Keys = new Dictionary<int, AsymmetricCipherKeyPair>(); public Dictionary<int, string> Certs = new Dictionary<int, string>(); }
-
-        static readonly Dictionary<string, Container> containers = new Dictionary<string, Container>();
+        // 容器名 → 密钥用途（keySpec）→ 证书（base64）
+        static readonly Dictionary<string, Dictionary<int, string>> containers = new Dictionary<string, Dictionary<int, string>>();
         static readonly Dictionary<string, byte[]> files = new Dictionary<string, byte[]>();
-        static int digest = 1, lastRtn;
-        static string lastFunction, userId = "1234567812345678";
 
         static string Dev(string k) => (string)Store.Data["SofDevice"][k];
 
         public static void Register() => Program.Map("alpha", r =>
         {
-            string fn = r["function"];
             var o = new JObject();
-            int rtn = Call(fn, r, o);
-            if (fn != "SOF_GetLastError") { lastFunction = fn; lastRtn = rtn; }
-            o["rtn"] = rtn;
+            o["rtn"] = Call(r["function"], r, o);
             return o;
         });
 
@@ -245,77 +235,20 @@ namespace ServiceStandIn
             string cn = r["containerName"];
             switch (fn)
             {
-                case "SOF_LoadLibrary": case "SOF_GetDeviceInstance": return 0;
-                case "SOF_EnumDevice": o["array"] = Dev("Name"); return 0;
                 case "SOF_Login": return r["passWd"] == Dev("Pin") ? 0 : SAR_PIN_INCORRECT;
-                case "SOF_GetHardwareType": o["type"] = 1; return 0;
-                case "SOF_GetDeviceInfo":
-                    switch (num("type"))
-                    {
-                        case 520: o["info"] = Dev("Serial"); break;
-                        case 515: o["info"] = Dev("Name"); break;
-                        case 516: o["info"] = "ServiceStandIn"; break;
-                        case 517: o["info"] = "1.0"; break;
-                        case 513: o["info"] = "0"; break;
-                        case 524: o["info"] = "65536"; break;
-                        case 525: o["info"] = (65536 - files.Values.Sum(f => f.Length)).ToString(); break;
-                        case 531: o["info"] = "31744"; break;
-                        default: return SAR_FAIL;
-                    }
-                    return 0;
                 case "SOF_EnumCertContiner": o["containerName"] = string.Join("||", containers.Keys); return 0;
                 case "SOF_CreateContainer":
-                    if (!containers.ContainsKey(cn)) containers[cn] = new Container();
+                    if (!containers.ContainsKey(cn)) containers[cn] = new Dictionary<int, string>();
                     return 0;
-                case "SOF_DeleteContainer":
-                    {
-                        var hit = containers.FirstOrDefault(c => c.Value.Certs.Values.Any(x =>
-                            string.Equals(new X509CertificateParser().ReadCertificate(Convert.FromBase64String(x)).SerialNumber.ToString(16), r["certSN"], StringComparison.OrdinalIgnoreCase)));
-                        if (hit.Key == null) return SAR_CERTNOTFOUND;
-                        containers.Remove(hit.Key);
-                        return 0;
-                    }
-                case "SOF_GenerateP10Request":
-                    {
-                        if (!containers.ContainsKey(cn)) containers[cn] = new Container();
-                        bool rsa = num("asymAlg") == 65536;
-                        var kp = rsa ? Ca.NewRsa() : Ca.NewSm2();
-                        containers[cn].Keys[num("keySpec")] = kp;
-                        var p10 = new Pkcs10CertificationRequest(rsa ? "SHA256WITHRSA" : "SM3WITHSM2", new X509Name(r["certDN"] ?? "CN=" + cn), kp.Public, null, kp.Private);
-                        o["outData"] = Convert.ToBase64String(p10.GetEncoded());
-                        return 0;
-                    }
                 case "SOF_ImportCert":
                     try { new X509CertificateParser().ReadCertificate(Convert.FromBase64String(r["cert"])); } catch { return SAR_FAIL; }
                     if (!containers.ContainsKey(cn)) return SAR_FAIL;
-                    containers[cn].Certs[num("keySpec")] = r["cert"];
+                    containers[cn][num("keySpec")] = r["cert"];
                     return 0;
                 case "SOF_ExportUserCert":
-                    if (!containers.TryGetValue(cn ?? "", out var ct) || !ct.Certs.TryGetValue(num("keySpec"), out var cert)) return SAR_CERTNOTFOUND;
+                    if (!containers.TryGetValue(cn ?? "", out var ct) || !ct.TryGetValue(num("keySpec"), out var cert)) return SAR_CERTNOTFOUND;
                     o["cert"] = cert;
                     return 0;
-                case "SOF_SetDigestMethod": digest = num("digestMethod"); return 0;
-                case "SOF_SetUserID": userId = r["userID"] ?? userId; return 0;
-                case "SOF_SignData":
-                    {
-                        if (!containers.TryGetValue(cn ?? "", out var c) || !c.Keys.TryGetValue(num("keySpec"), out var kp)) return SAR_KEYNOTFOUND;
-                        byte[] data;
-                        try { data = Convert.FromBase64String(r["inData"]); } catch { data = Encoding.UTF8.GetBytes(r["inData"] ?? ""); }
-                        ISigner s;
-                        if (kp.Private is ECPrivateKeyParameters)
-                        {
-                            s = SignerUtilities.GetSigner("SM3withSM2");
-                            s.Init(true, new ParametersWithID(kp.Private, Encoding.ASCII.GetBytes(userId)));
-                        }
-                        else
-                        {
-                            s = SignerUtilities.GetSigner(digest == 2 ? "SHA1withRSA" : "SHA256withRSA");
-                            s.Init(true, kp.Private);
-                        }
-                        s.BlockUpdate(data, 0, data.Length);
-                        o["signed"] = Convert.ToBase64String(s.GenerateSignature());
-                        return 0;
-                    }
                 case "SOF_CreateFile":
                     if (files.ContainsKey(r["fileName"] ?? "")) return SAR_FILE_ALREADY_EXIST;
                     files[r["fileName"] ?? ""] = new byte[Math.Max(0, num("length"))];
@@ -330,18 +263,7 @@ namespace ServiceStandIn
                         Array.Copy(d, 0, f, off, d.Length);
                         return 0;
                     }
-                case "SOF_ReadFile":
-                    {
-                        if (!files.TryGetValue(r["fileName"] ?? "", out var f)) return SAR_FILE_NOT_EXIST;
-                        int off = Math.Max(0, num("offset")), len = num("length") <= 0 ? f.Length - off : Math.Min(num("length"), f.Length - off);
-                        o["outData"] = Convert.ToBase64String(f, off, Math.Max(0, len));
-                        return 0;
-                    }
-                case "SOF_DeleteFile": return files.Remove(r["fileName"] ?? "") ? 0 : SAR_FILE_NOT_EXIST;
                 case "SOF_EnumFiles": o["array"] = string.Join("||", files.Keys); return 0;
-                case "SOF_GetLastError":
-                    o["ErrorCode"] = lastRtn; o["Function"] = lastFunction; o["Rtn"] = lastRtn;
-                    return 0;
             }
             return SAR_FAIL;
         }
