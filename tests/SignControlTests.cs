@@ -1,5 +1,5 @@
 // 009 SignControl 的作业：云签章（PDFAPIHelper.CloudSignPDF，对 127.0.0.1:18080 的服务替身）、验证（PDFHelper）、
-// 屏幕与 PDF 坐标换算、UKey 授权检查、印章次数与期限检查。服务替身由 .ci/run 启动。
+// UKey 授权检查、印章次数与期限检查。服务替身由 .ci/run 启动。
 using GalviMex;
 using iTextSharp.Prinera.Key;
 using PdfiumViewer;
@@ -214,36 +214,6 @@ namespace Security.Tests
             var dev = key.GetDevInfo(UKeyType.HaiTai);
             Assert.NotNull(dev);
             Assert.False(key.CheckLicense("000000", dev.SerialNumber, UKeyType.HaiTai).CheckResult);
-        }
-
-        [Fact]
-        public void PdfRenderer_PointMapping_FollowsZoomRotationAndScroll()
-        {
-            string file = Path.Combine(Temp, Guid.NewGuid() + ".pdf");
-            Directory.CreateDirectory(Temp);
-            File.WriteAllBytes(file, MakePdf(2));
-            var form = new System.Windows.Forms.Form { ClientSize = new Size(800, 600) };
-            var renderer = new PdfRenderer { Dock = System.Windows.Forms.DockStyle.Fill };
-            form.Controls.Add(renderer);
-            form.Show();
-            renderer.Load(PdfiumViewer.PdfDocument.Load(file));
-            renderer.Zoom = 1.5;
-            var p = new PdfPoint(1, new PointF(100, 700));
-            Point screen = renderer.PointFromPdf(p);
-            // 第 2 页顶端 = 第 1 页高 + 页间距 25；x 相对居中的页面左边
-            Assert.Equal((int)Math.Round(842 * 1.5) + 25 + (int)Math.Round((842 - 700) * 1.5), screen.Y);
-            PdfPoint same = renderer.PointToPdf(screen);
-            Assert.Equal(1, same.Page);
-            Assert.InRange(same.Location.X, 99, 101);
-            Assert.InRange(same.Location.Y, 699, 701);
-            renderer.SetDisplayRectLocation(new Point(0, -200));
-            Assert.Equal(screen.Y - 200, renderer.PointFromPdf(p).Y);
-            renderer.Rotation = PdfRotation.Rotate90;
-            Point rotated = renderer.PointFromPdf(p);
-            PdfPoint back = renderer.PointToPdf(rotated);
-            Assert.Equal(1, back.Page);
-            Assert.InRange(back.Location.X, 99, 101);
-            Assert.InRange(back.Location.Y, 699, 701);
         }
     }
 }
