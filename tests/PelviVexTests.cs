@@ -72,23 +72,35 @@ namespace Security.Tests
         /// <summary>发一个请求，收一个应答</summary>
         public JObject Send(object request)
         {
-            using (var ws = new ClientWebSocket())
+            using (var ws = Open(request))
+                return Receive(ws);
+        }
+
+        /// <summary>开一个新连接，发出请求</summary>
+        public ClientWebSocket Open(object request)
+        {
+            var ws = new ClientWebSocket();
+            ws.ConnectAsync(new Uri("ws://127.0.0.1:" + Port + "/"), CancellationToken.None).Wait();
+            byte[] body = Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(request));
+            ws.SendAsync(new ArraySegment<byte>(body), WebSocketMessageType.Text, true, CancellationToken.None).Wait();
+            return ws;
+        }
+
+        /// <summary>收一个应答</summary>
+        public JObject Receive(ClientWebSocket ws)
+        {
+            var ms = new MemoryStream();
+            var buf = new byte[65536];
+            WebSocketReceiveResult r;
+            do
             {
-                ws.ConnectAsync(new Uri("ws://127.0.0.1:" + Port + "/"), CancellationToken.None).Wait();
-                byte[] body = Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(request));
-                ws.SendAsync(new ArraySegment<byte>(body), WebSocketMessageType.Text, true, CancellationToken.None).Wait();
-                var ms = new MemoryStream();
-                var buf = new byte[65536];
-                WebSocketReceiveResult r;
-                do
-                {
-                    var t = ws.ReceiveAsync(new ArraySegment<byte>(buf), CancellationToken.None);
-                    Assert.True(t.Wait(120000), "no answer");
-                    r = t.Result;
-                    ms.Write(buf, 0, r.Count);
-                } while (!r.EndOfMessage);
-                return JObject.Parse(Encoding.UTF8.GetString(ms.ToArray()));
-            }
+                var t = ws.ReceiveAsync(new ArraySegment<byte>(buf), CancellationToken.None);
+                Assert.True(t.Wait(120000), "no answer");
+                r = t.Result;
+                Assert.NotEqual(WebSocketMessageType.Close, r.MessageType);
+                ms.Write(buf, 0, r.Count);
+            } while (!r.EndOfMessage);
+            return JObject.Parse(Encoding.UTF8.GetString(ms.ToArray()));
         }
 
         public void Dispose()
@@ -238,6 +250,20 @@ namespace Security.Tests
             JObject unknown = _program.Send(new { METHOD = "NoSuchMethod" });
             Assert.Equal("-1", (string)unknown["Code"]);
             Assert.Equal("0", (string)_program.Send(new { METHOD = "GetDevInfo" })["Code"]);
+        }
+
+        [Fact]
+        public void Requests_each_on_a_new_connection_back_to_back_all_get_answers()
+        {
+            // 网页每个请求开一个新连接，上一个应答一到就发下一个请求、关上一个连接：关闭中的连接还在 allSockets 里，应答照样送到
+            ClientWebSocket previous = null;
+            for (int i = 0; i < 20; i++)
+            {
+                ClientWebSocket ws = _program.Open(new { METHOD = "GetDevInfo" });
+                previous?.CloseAsync(WebSocketCloseStatus.NormalClosure, "", CancellationToken.None);
+                Assert.Equal("0", (string)_program.Receive(ws)["Code"]);
+                previous = ws;
+            }
         }
 
         [Fact]

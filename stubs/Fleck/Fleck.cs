@@ -88,8 +88,9 @@ namespace Fleck
 
             public IWebSocketConnectionInfo ConnectionInfo { get { return this; } }
 
-            public string Origin { get { return _behavior.Ctx.Origin; } }
-            public string ClientIpAddress { get { return _behavior.Ctx.UserEndPoint.Address.ToString(); } }
+            // 与 Fleck 一样在连接打开时取一次，连接关闭后仍可读
+            public string Origin { get; set; }
+            public string ClientIpAddress { get; set; }
 
             public void Send(string message) { _behavior.SendText(message); }
         }
@@ -105,16 +106,23 @@ namespace Fleck
                 _connection = new Connection(this);
             }
 
-            public WebSocketSharp.Net.WebSockets.WebSocketContext Ctx { get { return Context; } }
-
+            /// <summary>连接已关闭（包括检查之后才关闭）时不发送</summary>
             public void SendText(string message)
             {
-                if (State == WebSocketState.Open)
-                    Send(message);
+                try
+                {
+                    if (State == WebSocketState.Open)
+                        Send(message);
+                }
+                catch (InvalidOperationException)
+                {
+                }
             }
 
             protected override void OnOpen()
             {
+                _connection.Origin = Context.Origin;
+                _connection.ClientIpAddress = Context.UserEndPoint.Address.ToString();
                 _config(_connection);
                 _connection.OnOpen();
             }
