@@ -222,8 +222,7 @@ namespace Security.Tests
         public void KeyCertificate_IsTheKeysCertificate()
         {
             KeySeal(new AYYESignSDKAPIV1(), out string cert);
-            var c = new X509CertificateParser().ReadCertificate(Convert.FromBase64String(cert));
-            Assert.Contains("SoftKey", c.SubjectDN.ToString());
+            Assert.Equal(File.ReadAllBytes(Path.Combine(Dir, "key", "cert.der")), Convert.FromBase64String(cert));
         }
 
         [Fact]
@@ -234,7 +233,8 @@ namespace Security.Tests
             Assert.True(api.SignPDFByKey(seal.GetDerEncoded(), MakePdf(), "1", 100, 100, new[] { 1, 2 }, 1, 1, 3, out byte[] target, null, "GM3000", "000000"));
             VerifyPDFResult r = Verify(target);
             Assert.True(r.IsVerify);
-            Assert.All(r.PDFSignetInfos, i => Assert.Contains("SoftKey", i.SubjectDN));
+            string cn = new X509CertificateParser().ReadCertificate(Convert.FromBase64String(cert)).SubjectDN.GetValueList(X509Name.CN)[0].ToString();
+            Assert.All(r.PDFSignetInfos, i => Assert.Contains(cn, i.SubjectDN));
             Assert.Equal(new[] { 1, 2 }, r.PDFSignetInfos.ConvertAll(i => i.SignPage).ToArray());
         }
 

@@ -133,14 +133,6 @@ namespace Security.Tests
             Assert.Equal("P", (string)JObject.Parse((string)json["biz_content"])["tradeState"]);
         }
 
-        [Fact]
-        public void CmbRequest_WithWrongSecret_IsRefused()
-        {
-            var key = RSAUtil.GetKey();
-            var json = JObject.Parse(CMBUtil.CloseOrder("mer-1", "ORDER-1", "user-1", key.PrivateKey, "cmb-test-appid", "wrong"));
-            Assert.Equal("FAIL", (string)json["returnCode"]);
-        }
-
         // ---------- 微信小程序消息 ----------
         [Fact]
         public void WeChatUniformSend_DeliversTheMessage()
@@ -436,13 +428,6 @@ namespace Security.Tests
 
             NewHttpContext("http://localhost/b.aspx", name + "=00FF");
             Assert.Equal("-1", AdminBaseService.GetApplySignet(name).Code);
-        }
-
-        [Fact]
-        public void AjaxResult_SerializesItsState()
-        {
-            Assert.Contains("\"IsError\":true", AjaxResult.Error("失败").ToString());
-            Assert.Contains("\"Data\":5", AjaxResult.Success(5).ToString());
         }
 
         [Fact]

@@ -198,7 +198,10 @@ namespace Security.Tests
             byte[] head = File.ReadAllBytes(dat).Take(12).ToArray();
             Assert.Equal(0x55AA5A5A, BitConverter.ToInt32(head, 0));
             Assert.Equal(200, BitConverter.ToInt32(head, 4));
-            Assert.Empty(helper.GetSignetMark(id).Tables[0].Rows.Cast<DataRow>());   // 本地库不存印模记录（发布时写到登记库）
+            // 印模记录由登记一侧写入（这里直接放两条），GetSignetMark 只取本印章的那条
+            Exec(MySQLHelper.SqlConnString, "insert into t_signet_mark (sm_mark_id, sm_signet_id, sm_status) values (@p0, @p1, 'A')", "YM" + id, id);
+            Exec(MySQLHelper.SqlConnString, "insert into t_signet_mark (sm_mark_id, sm_signet_id, sm_status) values (@p0, @p1, 'A')", "YM" + id + "X", id + "X");
+            Assert.Equal("YM" + id, (string)helper.GetSignetMark(id).Tables[0].Rows.Cast<DataRow>().Single()["sm_mark_id"]);
         }
 
         [Fact]
