@@ -63,24 +63,15 @@ namespace VallaLix
         /// </summary>
         public static DataSet ExecuteDataset(string connectionString, SqlCommand cmd)
         {
-            using (SqlConnection conn = new SqlConnection(connectionString))
+            return Execute(connectionString, cmd, c =>
             {
-                cmd.Connection = conn;
-                try
+                DataSet ds = new DataSet();
+                using (SqlDataAdapter da = new SqlDataAdapter(c))
                 {
-                    DataSet ds = new DataSet();
-                    using (SqlDataAdapter da = new SqlDataAdapter(cmd))
-                    {
-                        da.Fill(ds);
-                    }
-                    return ds;
+                    da.Fill(ds);
                 }
-                finally
-                {
-                    cmd.Parameters.Clear();
-                    cmd.Connection = null;
-                }
-            }
+                return ds;
+            });
         }
 
         /// <summary>
@@ -88,20 +79,7 @@ namespace VallaLix
         /// </summary>
         public static int ExecuteNonQuery(string connectionString, SqlCommand cmd)
         {
-            using (SqlConnection conn = new SqlConnection(connectionString))
-            {
-                conn.Open();
-                cmd.Connection = conn;
-                try
-                {
-                    return cmd.ExecuteNonQuery();
-                }
-                finally
-                {
-                    cmd.Parameters.Clear();
-                    cmd.Connection = null;
-                }
-            }
+            return Execute(connectionString, cmd, c => c.ExecuteNonQuery());
         }
 
         /// <summary>
@@ -109,13 +87,21 @@ namespace VallaLix
         /// </summary>
         public static object ExecuteScalar(string connectionString, SqlCommand cmd)
         {
+            return Execute(connectionString, cmd, c => c.ExecuteScalar());
+        }
+
+        /// <summary>
+        /// 在给定连接串上打开连接执行命令；执行后清掉参数与连接，命令可再次使用
+        /// </summary>
+        private static T Execute<T>(string connectionString, SqlCommand cmd, Func<SqlCommand, T> run)
+        {
             using (SqlConnection conn = new SqlConnection(connectionString))
             {
                 conn.Open();
                 cmd.Connection = conn;
                 try
                 {
-                    return cmd.ExecuteScalar();
+                    return run(cmd);
                 }
                 finally
                 {
