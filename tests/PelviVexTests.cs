@@ -264,6 +264,7 @@ namespace Security.Tests
                 Assert.Equal("0", (string)_program.Receive(ws)["Code"]);
                 previous = ws;
             }
+            previous.CloseAsync(WebSocketCloseStatus.NormalClosure, "", CancellationToken.None).Wait();
         }
 
         [Fact]
