@@ -287,7 +287,7 @@ namespace PelviVex
 			{
 				if (_iResolutionY > 0)
                 {
-                    tmpArr.Add("-r400");
+                    tmpArr.Add("-r" + _iResolutionX.ToString() + "x" + _iResolutionY.ToString());
                 }
 				else
 					tmpArr.Add("-r" + _iResolutionX.ToString());
