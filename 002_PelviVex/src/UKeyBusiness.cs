@@ -63,10 +63,9 @@ namespace PelviVex
         public static AjaxResult ImportESeal(string content, out string keysn, UKeyType _uKeyType, SignCallBackEventHandler handler)
         {
             _dataCallBackEvent = handler;
-            // Device info always comes from the ZhongLi driver here, even when another _uKeyType
-            // is passed. On failure keysn is set empty, because an out parameter must be assigned
-            // before returning.
-            var resp = WTKeyBuiness.GetDevInfo();
+            // Device info comes from the driver for _uKeyType. On failure keysn is set empty,
+            // because an out parameter must be assigned before returning.
+            var resp = GetDevInfo(_uKeyType);
             if (resp.Code != 0)
             {
                 keysn = string.Empty;
@@ -115,9 +114,12 @@ namespace PelviVex
 
             //------------------新版的印章制作方式：调用V4工具形成印章对象（数据随机）----------
             var sealInfo = req.SealInfo;
-            // The response code is not checked. Certificate is used directly in the seal call
-            // below.
+            // A nonzero response code returns the driver's message before the seal is built.
             var getCertRespForChengxin = GetUKeyCertificate(UKeyPin, _uKeyType);
+            if (getCertRespForChengxin.Code != 0)
+            {
+                return AjaxResult.Error(getCertRespForChengxin.Msg);
+            }
             ESealV4Helper eSignetMaker = new ESealV4Helper();
             // The dates are passed as DateTime.ToString() text, so their format follows the
             // current culture settings.
@@ -291,9 +293,12 @@ namespace PelviVex
             {
                 return AjaxResult.Error(returnMsg.Message);
             }
-            // Unlike V4, the response code is not checked here. A failed read leaves Certificate
-            // as the response provides it, and it is dereferenced below.
+            // A failed read returns the driver's message before the seal is built.
             var getCertRespForChengxin = GetUKeyCertificate(UKeyPin, _uKeyType);
+            if (getCertRespForChengxin.Code != 0)
+            {
+                return AjaxResult.Error(getCertRespForChengxin.Msg);
+            }
 
             // int.Parse throws FormatException on a non-numeric signetType, w or h.
             // Convert.FromBase64String throws on invalid image data. These throw only after keysn
@@ -398,7 +403,7 @@ namespace PelviVex
         /// </summary>
         public static AjaxResult ImportESealWithNoCert(string content, out string keysn, UKeyType _uKeyType)
         {
-            var resp = WTKeyBuiness.GetDevInfo();
+            var resp = GetDevInfo(_uKeyType);
             if (resp.Code != 0)
             {
                 keysn = string.Empty;
@@ -438,6 +443,10 @@ namespace PelviVex
 
             var sealInfo = req.SealInfo;
             var getCertRespForChengxin = GetUKeyCertificate(UKeyPin, _uKeyType);
+            if (getCertRespForChengxin.Code != 0)
+            {
+                return AjaxResult.Error(getCertRespForChengxin.Msg);
+            }
 
             ESealV4Helper eSignetMaker = new ESealV4Helper();
             var eSignet = eSignetMaker.GetSealInfo(Convert.ToBase64String(sealInfo.PictrueInfo.Data),
@@ -448,10 +457,21 @@ namespace PelviVex
             //截至目前为止印章的制作都在内存中完成
 
             //--------------载入印章数据进key--------------
-            var respp = WTKeyBuiness.GenSeal(UKeyPin, eSignet.GetEncoded("DER"));
-            if (respp.Code != 0)
+            if (_uKeyType == UKeyType.ChengXin || _uKeyType == UKeyType.ZhongTianXinAn)
             {
-                return AjaxResult.Error(respp.Msg);
+                var genResp = GenSeal(UKeyPin, eSignet.GetEncoded("DER"), "SignetImage", _uKeyType);
+                if (genResp.Code != 0)
+                {
+                    return AjaxResult.Error(genResp.Msg);
+                }
+            }
+            else
+            {
+                var respp = WTKeyBuiness.GenSeal(UKeyPin, eSignet.GetEncoded("DER"));
+                if (respp.Code != 0)
+                {
+                    return AjaxResult.Error(respp.Msg);
+                }
             }
            
             var ret1 = new Dictionary<string, object>();
