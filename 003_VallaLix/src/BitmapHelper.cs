@@ -40,7 +40,7 @@ namespace VallaLix
 
                         // Prefixes a 14-byte file header so the data can be read as a .bmp stream;
                         // the data must already start with the 40-byte info header and palette, if
-                        // any, since the pixel offset is written as a fixed 54.
+                        // any, since the pixel offset is computed from them.
                         int imageLength = imageDataDetails.GetLength(0);
                         using (MemoryStream ms = new MemoryStream(imageLength + 14))
                         {
@@ -58,9 +58,11 @@ namespace VallaLix
                             bt[2] = (byte)0;
                             bt[3] = (byte)0;
                             ms.Write(bt, 0, 4);
-                            // 54 is the 14-byte file header plus a 40-byte info header, so any
-                            // palette in the data is counted as pixel data.
-                            int size = 54;
+                            // The pixel offset is the 14-byte file header plus the info header and
+                            // any palette that follows it.
+                            int bitCount = BitConverter.ToInt16(imageDataDetails, 14);
+                            int colorsUsed = BitConverter.ToInt32(imageDataDetails, 32);
+                            int size = 14 + BitConverter.ToInt32(imageDataDetails, 0) + 4 * (colorsUsed != 0 ? colorsUsed : (bitCount <= 8 ? 1 << bitCount : 0));
                             bSize = BitConverter.GetBytes(size);
                             ms.Write(bSize, 0, 4);
                             ms.GetBuffer();
@@ -70,13 +72,17 @@ namespace VallaLix
 
                             // Bitmap reads from the current position unless the stream is rewound
                             // first.
-                            bmp = new Bitmap((Stream)ms);
+                            ms.Position = 0;
+                            using (Bitmap src = new Bitmap((Stream)ms))
+                            {
+                                bmp = new Bitmap(src);
+                            }
                             // Bottom-up rows come out turned and mirrored, and this flip corrects
                             // them before return.
                             bmp.RotateFlip(RotateFlipType.Rotate180FlipX);//需要旋转
 
-                            // GDI+ needs its source stream open for the Bitmap's lifetime, so
-                            // closing it here can make later use of the returned Bitmap fail.
+                            // The returned Bitmap is a copy that does not depend on the stream, so
+                            // closing it here leaves the Bitmap usable.
                             ms.Close();
                             return bmp;
                         }
@@ -108,6 +114,8 @@ namespace VallaLix
                 graphicsObj.DrawImage(image, new Rectangle(0, 0, convertedImage.Width,
                                                            convertedImage.Height), 0, 0, image.Width, image.Height, GraphicsUnit.Pixel, imgAttr);
                 graphicsObj.Dispose();
+                imgAttr.Dispose();
+                image.Dispose();
                     convertedImage.Save(output);
                 convertedImage.Dispose();
             }
