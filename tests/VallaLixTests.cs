@@ -23,7 +23,7 @@ namespace Security.Tests
         static string NewArea() { return "9" + (seq++).ToString("D5"); }
 
         /// <summary>模拟一次网站请求（带会话）</summary>
-        static HttpContext Request(string page = "Default.aspx", string loginUser = null)
+        static HttpContext Request(string page = "Default.aspx", string loginUser = null, string query = "")
         {
             string root = site + Path.DirectorySeparatorChar;
             Directory.CreateDirectory(Path.Combine(site, "temp"));
@@ -31,7 +31,7 @@ namespace Security.Tests
             AppDomain.CurrentDomain.SetData(".appVPath", "/");
             AppDomain.CurrentDomain.SetData(".hostingVirtualPath", "/");
             AppDomain.CurrentDomain.SetData(".hostingInstallDir", root);
-            var context = new HttpContext(new SimpleWorkerRequest(page, "", new StringWriter()));
+            var context = new HttpContext(new SimpleWorkerRequest(page, query, new StringWriter()));
             SessionStateUtility.AddHttpSessionStateToContext(context, new HttpSessionStateContainer("t", new SessionStateItemCollection(),
                 new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
             if (loginUser != null) context.Session["LoginUserId"] = loginUser;
@@ -334,6 +334,10 @@ namespace Security.Tests
             Assert.False(new SecurityHelper().DoIHavePermission());
             Assert.Equal("/PageNoPermission.aspx", page.Response.RedirectLocation);
             Assert.EndsWith("/signetlist.aspx", page.Session["RedirectUrl"].ToString());   // 同组里有权的页面
+            Request("SignetList.aspx", uid, "id=1");
+            Assert.True(new SecurityHelper().DoIHavePermission());   // 页面名不含查询串
+            Request("SignetApprove.aspx", uid, "back=/signetlist.aspx");
+            Assert.False(new SecurityHelper().DoIHavePermission());
             users.DeleteUserInfo(uid);
             Assert.Equal(string.Empty, new UserInfo(uid).UserID);
         }

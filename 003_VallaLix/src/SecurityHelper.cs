@@ -33,7 +33,7 @@ namespace VallaLix
 
         public bool DoIHavePermission()
         {
-            string[] splitArray = HttpContext.Current.Request.Url.OriginalString.Split('/');
+            string[] splitArray = HttpContext.Current.Request.Url.AbsolutePath.Split('/');
             string currentUrl = splitArray[splitArray.Length - 1].ToLower();
             string userId = HttpContext.Current.Session["LoginUserId"].ToString();
 
@@ -69,12 +69,15 @@ namespace VallaLix
 
                 if (d2 != null && d2.Rows.Count > 0)
                 {
-                    // The indexer throws KeyNotFoundException if the page's fn_func_id is not in
-                    // Permissions, for example "CP00000005".
-                    string z = Permissions[d2.Rows[0]["fn_func_id"].ToString()];
-                    // Pages sharing a group value with the requested page are related. For
-                    // "CP00000004", group "2" gives only that id.
-                    myList = Permissions.Where(i => i.Value == z).ToDictionary(i => i.Key, i => i.Value);
+                    // A page whose fn_func_id is not in Permissions, for example "CP00000005",
+                    // has no related pages.
+                    string z;
+                    if (Permissions.TryGetValue(d2.Rows[0]["fn_func_id"].ToString(), out z))
+                    {
+                        // Pages sharing a group value with the requested page are related. For
+                        // "CP00000004", group "2" gives only that id.
+                        myList = Permissions.Where(i => i.Value == z).ToDictionary(i => i.Key, i => i.Value);
+                    }
                 }
 
                 // Each matching row overwrites RedirectUrl, so the last related allowed page in
@@ -83,7 +86,7 @@ namespace VallaLix
                 {
                     if (myList.Keys.Contains(row["ufr_func_id"].ToString()))
                     {
-                        string Myurl = HttpContext.Current.Request.Url.OriginalString;
+                        string Myurl = HttpContext.Current.Request.Url.GetLeftPart(UriPartial.Path);
                         // Replaces the last URL segment with the related page's key, so
                         // "/a/b.aspx" with key "c.aspx" becomes "/a/c.aspx".
                         Myurl = Myurl.Substring(0, Myurl.LastIndexOf('/')) + "/" + row["fn_func_key"].ToString();
