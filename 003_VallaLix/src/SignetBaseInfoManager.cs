@@ -285,9 +285,9 @@ namespace VallaLix
         public void AddCorporationClass(string id,string superid, string name, string memo)
         {
             t_corp_classTableAdapter adapter = new t_corp_classTableAdapter();
-            // The superid argument is ignored and an empty parent id is stored instead; the status
+            // The parent id is taken from the caller; the status
             // is always "A".
-            adapter.up_SignetInternet_CoporationClassInsert(id,string.Empty , name, "A", memo);
+            adapter.up_SignetInternet_CoporationClassInsert(id,superid , name, "A", memo);
         }
 
         /// <summary>
@@ -297,7 +297,7 @@ namespace VallaLix
         {
             t_corp_classTableAdapter adapter = new t_corp_classTableAdapter();
             // The id goes last to match the procedure's parameter order, and the parent id and
-            // status are taken from the caller, unlike in AddCorporationClass.
+            // status are taken from the caller; AddCorporationClass always stores status "A".
             adapter.up_SignetInternet_CoporationClassUpdateByID(superid, name, status, memo, id);
         }
 
