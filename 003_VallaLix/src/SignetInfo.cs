@@ -747,7 +747,8 @@ namespace VallaLix
                         ReceiverDate=DateTime.Parse(dr["se_receiver_date"].ToString());
                     m_cancelDate = null;
                     m_emailId = dr.IsNull("se_send_email_id") ? string.Empty : dr["se_send_email_id"].ToString();                 
-                    m_signetShape = m_emailId;
+                    if (string.IsNullOrEmpty(m_signetShape))
+                        m_signetShape = m_emailId;
                     m_creator = dr["se_creator"].ToString();
                     m_createDate = DateTime.Parse(dr["se_create_date"].ToString());
                     m_status = dr["se_status"].ToString();
