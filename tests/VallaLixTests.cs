@@ -322,6 +322,7 @@ namespace Security.Tests
             Assert.Equal(uid, ctx.Session["LoginUserId"]);
             Assert.True(users.IsValidUser(new UserInfo { UserID = "admin", UserPassword = "admin123" }, out admin));
             Assert.True(admin);
+            Assert.False(users.IsValidUser(new UserInfo { UserID = "", UserPassword = "" }, out admin));   // 空账号空密码
 
             string local = MySQLHelper.SqlConnString;
             Exec(local, "delete from t_function where fn_func_id in ('CP00000001', 'CP00000002')");

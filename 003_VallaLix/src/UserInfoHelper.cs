@@ -74,7 +74,7 @@ namespace VallaLix
 
             bool loginAsAdministrator = HttpContext.Current.Session["ValidateAdministrator"] != null &&
                                         bool.Parse(HttpContext.Current.Session["ValidateAdministrator"].ToString());
-            if (_userInfo.UserID.Trim() == userInfo.UserID.Trim() &&
+            if (!string.IsNullOrEmpty(_userInfo.UserID) && _userInfo.UserID.Trim() == userInfo.UserID.Trim() &&
                 _userInfo.UserPassword.Trim() == userInfo.UserPassword.Trim())
             {
                 validateAdministrator = false;
