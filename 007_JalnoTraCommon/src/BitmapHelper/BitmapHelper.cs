@@ -279,9 +279,8 @@ int nHeightSrc, int dwRop);
                 // transparent colour.
                 bmpNew.MakeTransparent();
 
-                // Every tile is saved to the same targetPath, so only the last tile is left on
-                // disk when the loop ends.
-                bmpNew.Save(targetPath, System.Drawing.Imaging.ImageFormat.Png);
+                // Each tile gets its own file name in targetPath, such as Cut_H0.Png or Cut_V2.Png.
+                bmpNew.Save(targetPath + "\\Cut_" + (horizontal ? "H" : "V") + j.ToString() + ".Png", System.Drawing.Imaging.ImageFormat.Png);
                 bmpNew.Dispose();
                 gnew.Dispose();
             }
@@ -664,9 +663,13 @@ int nHeightSrc, int dwRop);
                 // they use the result in a using block.
                 byte[] arr = Convert.FromBase64String(inputStr);
                 MemoryStream ms = new MemoryStream(arr);
-                Bitmap bmp = new Bitmap(ms);
-                // GDI+ expects the stream behind a Bitmap to stay open for the Bitmap's whole
-                // lifetime.
+                Bitmap bmp;
+                using (Bitmap decoded = new Bitmap(ms))
+                {
+                    bmp = new Bitmap(decoded);
+                }
+                // The returned Bitmap is a copy that does not depend on the stream, so closing it
+                // here leaves the Bitmap usable.
                 ms.Close();
                 return bmp;
             }
