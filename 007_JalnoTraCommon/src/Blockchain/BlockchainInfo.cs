@@ -252,15 +252,23 @@ namespace JalnoTra.Common.Blockchain
                 jsonResult.Add("Code", 1);
                 jsonResult.Add("Msg", "未获取到Token值！");
                 jsonResult.Add("Data", null);   
+                result.Msg = "未获取到Token值！";
+                result.Keysn = Keysn;
+                result.Code = "1";
+                return result;
             }
             //准备资产数据
             JObject assetsData = new JObject();
             assetsData.Add("creatorid", ISSUERID);
             assetsData.Add("ownerid", OWNERID);
             assetsData.Add("assetstypeid", ASSETS_TYPE_ID);
+            string baseName = FileName;
+            string ext = string.Empty;
             if(type==0)
             {
-                assetsData.Add("assetsname", FileName.Split('.')[0] + "_" + DateTime.Now.ToString("yyyyMMddHHmmss"));
+                int dot = FileName.LastIndexOf('.');
+                if (dot >= 0) { baseName = FileName.Substring(0, dot); ext = FileName.Substring(dot + 1); }
+                assetsData.Add("assetsname", baseName + "_" + DateTime.Now.ToString("yyyyMMddHHmmss"));
             }
             else
             {
@@ -275,8 +283,8 @@ namespace JalnoTra.Common.Blockchain
             file.Add("filecontent", base64Str);//base64字面
             if(type==0)
             {
-                file.Add("filename", FileName.Split('.')[0]);
-                file.Add("fileformat", FileName.Split('.')[1]);
+                file.Add("filename", baseName);
+                file.Add("fileformat", ext);
             }
             else
             {
