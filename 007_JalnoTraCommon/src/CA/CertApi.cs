@@ -84,14 +84,6 @@ namespace JalnoTra.Common.CA
 
                     byte[] k = requestInfo.SubjectPublicKeyInfo.PublicKeyData.GetBytes();
 
-                    // A fresh 2048-bit pair is generated on every call. Its public half is sent
-                    // only when doubleFlag is "1", and the private half is not sent or returned
-                    // here.
-                    AsymmetricCipherKeyPair pair = CertUtil.GetRsaKeyPair(2048);
-
-                    AsymmetricKeyParameter pub = pair.Public;
-                    AsymmetricKeyParameter priv = pair.Private;
-
                     //加密交易密钥
                     string recvPubPri = string.Empty;
 
@@ -105,11 +97,10 @@ namespace JalnoTra.Common.CA
                     else if ("1".Equals(generateCertMod.doubleFlag))
                     {
 
-                        // The key is wrapped as a PKCS#1 RSAPublicKey structure of modulus and
-                        // exponent, not as a SubjectPublicKeyInfo.
-                        RsaPublicKeyStructure rsa = new RsaPublicKeyStructure(((RsaKeyParameters)pub).Modulus, ((RsaKeyParameters)pub).Exponent);
-
-                        recvPubPri = Base64.ToBase64String(rsa.GetDerEncoded());
+                        // When doubleFlag is "1" the request's own public key is sent, as its bare
+                        // key bits rather than a SubjectPublicKeyInfo, so the requester's private
+                        // key can open the returned key.
+                        recvPubPri = Base64.ToBase64String(k);
 
                     }
                     else
