@@ -1,5 +1,7 @@
+using System;
 using System.Drawing;
 using System.Linq;
+using System.Runtime.ExceptionServices;
 using System.Threading;
 namespace JalnoTra.Common.ClipBoard
 {
@@ -11,14 +13,26 @@ namespace JalnoTra.Common.ClipBoard
     {
         public static void SetClipboard(string text)
         {
+            Exception error = null;
             Thread thread = new Thread(() =>
             {
-                WindowsUtil.SetClipboard(text);
+                try
+                {
+                    WindowsUtil.SetClipboard(text);
+                }
+                catch (Exception ex)
+                {
+                    error = ex;
+                }
             });
             // The apartment state must be set before Start; it cannot change afterwards.
             thread.TrySetApartmentState(ApartmentState.STA);
             thread.Start();
             thread.Join();
+            if (error != null)
+            {
+                ExceptionDispatchInfo.Capture(error).Throw();
+            }
         }
 
         public static string GetClipboard()
