@@ -19,8 +19,10 @@ namespace JalnoTra.Common.DocumentProcessing
             }
             else
             {
-                FileStream fs = new FileStream(temFileName, FileMode.Open);
-                byte[] bytes = new byte[fs.Length];
+                using (FileStream fs = new FileStream(temFileName, FileMode.Open))
+                {
+                    byte[] bytes = new byte[fs.Length];
+                }
             }
         }
     }
