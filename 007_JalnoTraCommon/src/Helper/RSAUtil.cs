@@ -135,16 +135,16 @@ namespace JalnoTra.Common.Helper
 
 
         /// <summary>
-        /// 生成1024位RSA异钥
+        /// 生成2048位RSA异钥
         /// </summary>
         /// <returns></returns>
         public static RSAKEY GetKey()
         {
-            // Generates a 1024-bit modulus with public exponent 3, testing primes to certainty 25.
+            // Generates a 2048-bit modulus with public exponent 65537, testing primes to certainty 25.
             RsaKeyPairGenerator RSA_KeyPiar = new RsaKeyPairGenerator();
             //公钥指数E 和 模N。创建使用哪个强度随机数生成器。
 
-            var RSA_KeyGen = new RsaKeyGenerationParameters(BigInteger.ValueOf(3), new SecureRandom(), 1024, 25);
+            var RSA_KeyGen = new RsaKeyGenerationParameters(BigInteger.ValueOf(0x10001), new SecureRandom(), 2048, 25);
             RSA_KeyPiar.Init(RSA_KeyGen);
             //根据以上参数，生成私钥和公钥
 
