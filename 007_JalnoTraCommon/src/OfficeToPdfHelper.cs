@@ -71,7 +71,15 @@ namespace JalnoTra.Common
                 BitmapHelper.BitmapHelper seb = new BitmapHelper.BitmapHelper();
                 // The converters below decode this string with Convert.FromBase64String, so the
                 // whole file is held in memory as base64.
-                string base64 = seb.StreamToBytes(fs);
+                string base64;
+                try
+                {
+                    base64 = seb.StreamToBytes(fs);
+                }
+                finally
+                {
+                    fs.Close();
+                }
                 // The match is case-sensitive: "DOCX" falls to default and returns false.
                 switch (fileType)
                 {
@@ -112,7 +120,7 @@ namespace JalnoTra.Common
                 // Only the Aspose branches reach here. Their PDF comes back as base64 and is
                 // decoded into savePDFFileUrl.
                 fs.Close();
-                FileStream wj = new FileStream(savePDFFileUrl, FileMode.OpenOrCreate, FileAccess.Write);
+                FileStream wj = new FileStream(savePDFFileUrl, FileMode.Create, FileAccess.Write);
                 byte[] itembyte = Convert.FromBase64String(base64);
                 wj.Write(itembyte, 0, itembyte.Length);
                 wj.Close();
@@ -278,7 +286,7 @@ namespace JalnoTra.Common
                 // "data:application/pdf;base64,JVBE" keeps "JVBE". With no comma, IndexOf gives -1
                 // and the whole string is kept.
                 string data = base64String.Trim().Substring(base64String.IndexOf(",") + 1);
-                FileStream wj = new FileStream(fileName, FileMode.OpenOrCreate, FileAccess.Write);
+                FileStream wj = new FileStream(fileName, FileMode.Create, FileAccess.Write);
                 byte[] itembyte = Convert.FromBase64String(data);
                 wj.Write(itembyte, 0, itembyte.Length);
                 wj.Close();
