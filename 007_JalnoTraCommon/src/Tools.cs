@@ -127,9 +127,11 @@ namespace JalnoTra.Common
             // Re-encodes the file as JPEG. Returns null when it is missing or not an image.
             try
             {
-                Bitmap bmp = new Bitmap(ImageFileName);
                 MemoryStream ms = new MemoryStream();
-                bmp.Save(ms, ImageFormat.Jpeg);
+                using (Bitmap bmp = new Bitmap(ImageFileName))
+                {
+                    bmp.Save(ms, ImageFormat.Jpeg);
+                }
                 byte[] arr = new byte[ms.Length];
                 ms.Position = 0;
                 ms.Read(arr, 0, (int)ms.Length);
@@ -169,7 +171,7 @@ namespace JalnoTra.Common
 
         public static string GetMapPath(string strPath)
         {
-            if (strPath.ToLower().StartsWith("http://"))
+            if (strPath.ToLower().StartsWith("http://") || strPath.ToLower().StartsWith("https://"))
             {
                 return strPath;
             }
