@@ -14,13 +14,19 @@ namespace JalnoTra.Common.Ukey
     public class HTUKeyUtil2
     {
         /// <summary>
-        /// Appends every message to a fixed log file, so that path must be writable.
+        /// Appends every message to a fixed log file; write failures are ignored.
         /// </summary>
         private static void ConsoleLog(string msg)
         {
-            using (System.IO.StreamWriter sw = new System.IO.StreamWriter(@"D:\aaa.log", true))
+            try
             {
-                sw.WriteLine(msg);
+                using (System.IO.StreamWriter sw = new System.IO.StreamWriter(@"D:\aaa.log", true))
+                {
+                    sw.WriteLine(msg);
+                }
+            }
+            catch (Exception)
+            {
             }
         }
 
