@@ -188,6 +188,7 @@ namespace JalnoTra.Common.Ukey
         {
             JObject para = new JObject();
             para.Add("function", "SOF_Login");
+            para.Add("deviceName", deviceName);
             para.Add("passWd", passWd);
             JObject result = SOF_Map.PostURLEncode(para);
             return Convert.ToInt32(result["rtn"].ToString());
