@@ -141,7 +141,7 @@ namespace Security.Tests
             JalnoTra.Common.WeiXin.UniformSend.Send(openid, "form-1", "tpl-1", "pages/x");
             string list = HTTPUtil.Get(Stand + "/wechat/messages");
             Assert.Contains(openid, list);
-            Assert.Contains("pages/index/index", list);
+            Assert.Contains("\"page\":\"pages/x\"", list);
         }
 
         // ---------- 邮件 ----------

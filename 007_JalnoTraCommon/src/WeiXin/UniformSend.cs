@@ -39,7 +39,7 @@ namespace JalnoTra.Common.WeiXin
             url = $"{WeChatApiUrl}/cgi-bin/message/wxopen/template/uniform_send?access_token={accessToken?.access_token}";
 
 
-            page = "pages/index/index";
+            page = page ?? "pages/index/index";
             SendData sendData = new SendData();
             sendData.touser = openid;
             sendData.weapp_template_msg = new Weapp_template_msg();
