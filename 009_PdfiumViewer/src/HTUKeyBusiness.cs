@@ -419,6 +419,7 @@ namespace PdfiumViewer
                 if (devInfoResp.Code != 0)
                 {
                     ret.Msg = devInfoResp.Msg;
+                    ret.Code = devInfoResp.Code;
                     return ret;
                 }
                 ret.SerialNumber = devInfoResp.SerialNumber;
@@ -431,6 +432,7 @@ namespace PdfiumViewer
                 if (devInfoResp.Code != 0)
                 {
                     ret.Msg = devInfoResp.Msg;
+                    ret.Code = devInfoResp.Code;
                     return ret;
                 }
                 ret.SerialNumber = devInfoResp.SerialNumber;
@@ -443,6 +445,7 @@ namespace PdfiumViewer
                 if (devInfoResp.Code != 0)
                 {
                     ret.Msg = devInfoResp.Msg;
+                    ret.Code = devInfoResp.Code;
                     return ret;
                 }
                 ret.SerialNumber = devInfoResp.SerialNumber;
@@ -455,6 +458,7 @@ namespace PdfiumViewer
                 if (devInfoResp.Code != 0)
                 {
                     ret.Msg = devInfoResp.Msg;
+                    ret.Code = devInfoResp.Code;
                     return ret;
                 }
                 ret.SerialNumber = devInfoResp.SerialNumber;
