@@ -1,5 +1,5 @@
 // VallaLix.MySQLHelper 与 007 BaseHelper 的作业测试：经真实的 SqlConnection 连到 SQL Server 替身（127.0.0.1,14330，.ci/run 启动），
-// 表结构取自 003_VallaLix/Security.sql。连接串见 tests/App.config（BaseHelper：connectionStrings SqlConnString / SignetImg）。
+// 表结构取自 VallaLix/Security.sql。连接串见 tests/App.config（BaseHelper：connectionStrings SqlConnString / SignetImg）。
 using System;
 using System.Configuration;
 using System.Data;

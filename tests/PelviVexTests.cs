@@ -35,7 +35,7 @@ namespace Security.Tests
         /// <param name="version">不为空时复制程序目录，配置 version 改为该值（服务端签名）</param>
         protected PelviVexProgram(string version)
         {
-            string bin = Path.Combine(Root, "002_PelviVex", "bin", "Debug");
+            string bin = Path.Combine(Root, "PelviVex", "bin", "Debug");
             Directory.CreateDirectory(Home);
             if (version != null)
             {

@@ -1,7 +1,7 @@
 // SQL Server 替身（stand-in for SQL Server）：本项目的代码经 System.Data.SqlClient 连接 SQL Server，这里没有 SQL Server。
 // 本程序在 127.0.0.1 上监听 TDS（端口取第一个参数，默认 14330），接受不加密的登录，
 // 把每个批处理、sp_executesql 调用和存储过程调用交给 SQLite（Microsoft.Data.Sqlite）执行，回送结果集、行数和错误。
-// 每个数据库（Initial Catalog）是一个临时 SQLite 文件，建库时载入表结构与存储过程：第二个参数给出的 .sql 文件，或从程序目录向上找到的 003_VallaLix/Security.sql。
+// 每个数据库（Initial Catalog）是一个临时 SQLite 文件，建库时载入表结构与存储过程：第二个参数给出的 .sql 文件，或从程序目录向上找到的 VallaLix/Security.sql。
 // 用法：mono SqlServerStandIn.exe 14330 [Security.sql]   连接串：Data Source=127.0.0.1,14330;User ID=sa;Password=sa
 using System;
 using System.Collections.Generic;
@@ -71,7 +71,7 @@ namespace SqlServerStandIn
             string dir = AppDomain.CurrentDomain.BaseDirectory;
             while (dir != null)
             {
-                string p = Path.Combine(dir, "003_VallaLix", "Security.sql");
+                string p = Path.Combine(dir, "VallaLix", "Security.sql");
                 if (File.Exists(p)) return p;
                 dir = Path.GetDirectoryName(dir.TrimEnd(Path.DirectorySeparatorChar));
             }

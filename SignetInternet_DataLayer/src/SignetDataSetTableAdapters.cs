@@ -1,4 +1,4 @@
-// 补写：SignetDataSet 的 TableAdapter（原设计器生成代码未随源码提供）。每个方法执行同名存储过程（见 003_VallaLix/Security.sql）。
+// 补写：SignetDataSet 的 TableAdapter（原设计器生成代码未随源码提供）。每个方法执行同名存储过程（见 VallaLix/Security.sql）。
 using System;
 using System.Data;
 
