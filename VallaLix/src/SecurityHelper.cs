@@ -43,14 +43,14 @@ namespace VallaLix
             }
             else
             {
-                t_user_func_refTableAdapter ta = new t_user_func_refTableAdapter();
-                DataTable d;
+                t_user_func_refTableAdapter userFunctionAdapter = new t_user_func_refTableAdapter();
+                DataTable userFunctions;
 
-                d = ta.up_SignetInternet_SignetFunctionRefSelectAll(userId);
+                userFunctions = userFunctionAdapter.up_SignetInternet_SignetFunctionRefSelectAll(userId);
 
                 if (currentUrl.Length > 0)
                 {
-                    foreach (DataRow row in d.Rows)
+                    foreach (DataRow row in userFunctions.Rows)
                     {
                         string funcKey = row["fn_func_key"].ToString().ToLower();
                         // Also matches keys stored with a folder prefix, such as "admin/x.aspx"
@@ -62,35 +62,35 @@ namespace VallaLix
                     }
                 }
 
-                t_functionTableAdapter ta2 = new t_functionTableAdapter();
-                DataTable d2 = ta2.up_SignetInternet_SignetFunctionSelectByName(currentUrl);
+                t_functionTableAdapter functionAdapter = new t_functionTableAdapter();
+                DataTable pageFunctions = functionAdapter.up_SignetInternet_SignetFunctionSelectByName(currentUrl);
 
-                Dictionary<String, String> myList = new Dictionary<string, string>();
+                Dictionary<String, String> relatedPages = new Dictionary<string, string>();
 
-                if (d2 != null && d2.Rows.Count > 0)
+                if (pageFunctions != null && pageFunctions.Rows.Count > 0)
                 {
                     // A page whose fn_func_id is not in Permissions, for example "CP00000005",
                     // has no related pages.
-                    string z;
-                    if (Permissions.TryGetValue(d2.Rows[0]["fn_func_id"].ToString(), out z))
+                    string group;
+                    if (Permissions.TryGetValue(pageFunctions.Rows[0]["fn_func_id"].ToString(), out group))
                     {
                         // Pages sharing a group value with the requested page are related. For
                         // "CP00000004", group "2" gives only that id.
-                        myList = Permissions.Where(i => i.Value == z).ToDictionary(i => i.Key, i => i.Value);
+                        relatedPages = Permissions.Where(i => i.Value == group).ToDictionary(i => i.Key, i => i.Value);
                     }
                 }
 
                 // Each matching row overwrites RedirectUrl, so the last related allowed page in
                 // row order wins.
-                foreach (DataRow row in d.Rows)
+                foreach (DataRow row in userFunctions.Rows)
                 {
-                    if (myList.Keys.Contains(row["ufr_func_id"].ToString()))
+                    if (relatedPages.Keys.Contains(row["ufr_func_id"].ToString()))
                     {
-                        string Myurl = HttpContext.Current.Request.Url.GetLeftPart(UriPartial.Path);
+                        string redirectUrl = HttpContext.Current.Request.Url.GetLeftPart(UriPartial.Path);
                         // Replaces the last URL segment with the related page's key, so
                         // "/a/b.aspx" with key "c.aspx" becomes "/a/c.aspx".
-                        Myurl = Myurl.Substring(0, Myurl.LastIndexOf('/')) + "/" + row["fn_func_key"].ToString();
-                        HttpContext.Current.Session["RedirectUrl"] = Myurl;
+                        redirectUrl = redirectUrl.Substring(0, redirectUrl.LastIndexOf('/')) + "/" + row["fn_func_key"].ToString();
+                        HttpContext.Current.Session["RedirectUrl"] = redirectUrl;
                     }
                 }
 
