@@ -94,7 +94,7 @@ namespace PelviVex
                 {"taxationNumeber", ""},
                 {"organizationCode", ""}
             };
-            var contanctParam = new Dictionary<string, object>
+            var contactParam = new Dictionary<string, object>
             {
                 {"name", req.CertApplyInfo.Data.Contact.Name},
                 {"paperType", req.CertApplyInfo.Data.Contact.PaperType},
@@ -115,18 +115,18 @@ namespace PelviVex
             //------------------新版的印章制作方式：调用V4工具形成印章对象（数据随机）----------
             var sealInfo = req.SealInfo;
             // A nonzero response code returns the driver's message before the seal is built.
-            var getCertRespForChengxin = GetUKeyCertificate(UKeyPin, _uKeyType);
-            if (getCertRespForChengxin.Code != 0)
+            var certResp = GetUKeyCertificate(UKeyPin, _uKeyType);
+            if (certResp.Code != 0)
             {
-                return AjaxResult.Error(getCertRespForChengxin.Msg);
+                return AjaxResult.Error(certResp.Msg);
             }
             ESealV4Helper eSignetMaker = new ESealV4Helper();
             // The dates are passed as DateTime.ToString() text, so their format follows the
             // current culture settings.
             var eSignet = eSignetMaker.GetSealInfo(Convert.ToBase64String(sealInfo.PictrueInfo.Data),
-                                                   sealInfo.PictrueInfo.Width.ToString(), sealInfo.PictrueInfo.Height.ToString(), Convert.ToBase64String(getCertRespForChengxin.Certificate.GetEncoded()),
+                                                   sealInfo.PictrueInfo.Width.ToString(), sealInfo.PictrueInfo.Height.ToString(), Convert.ToBase64String(certResp.Certificate.GetEncoded()),
                                                    sealInfo.PropertyInfo.Name, DateTime.Now.ToString(),
-                                                   getCertRespForChengxin.Certificate.NotBefore.ToString(), getCertRespForChengxin.Certificate.NotAfter.ToString(), sealInfo.ESID, SignCallBackEvent);
+                                                   certResp.Certificate.NotBefore.ToString(), certResp.Certificate.NotAfter.ToString(), sealInfo.ESID, SignCallBackEvent);
 
             //截至目前为止印章的制作都在内存中完成
 
@@ -158,18 +158,18 @@ namespace PelviVex
                 return AjaxResult.Error(resp.Msg);
             }
             keysn = resp.SerialNumber;
-            var getCertRespForChengxin = GetUKeyCertificate(UKeyPin, _uKeyType);
+            var certResp = GetUKeyCertificate(UKeyPin, _uKeyType);
 
             // A nonzero code returns the driver's message unchanged, and nothing is signed or
             // written.
-            if (getCertRespForChengxin.Code == 0)
+            if (certResp.Code == 0)
             {
-                var userCetificate = getCertRespForChengxin.Certificate;
+                var userCetificate = certResp.Certificate;
                 ESealV4Helper eSignetMaker = new ESealV4Helper();
                 var eSignet = eSignetMaker.GetSealInfo(imageBase64,
-                                                          w, h, Convert.ToBase64String(getCertRespForChengxin.Certificate.GetEncoded()), signetName,
-                                                          DateTime.Now.ToString(), getCertRespForChengxin.Certificate.NotBefore.ToString(),
-                                                          getCertRespForChengxin.Certificate.NotAfter.ToString(), signetId, SignCallBackEvent
+                                                          w, h, Convert.ToBase64String(certResp.Certificate.GetEncoded()), signetName,
+                                                          DateTime.Now.ToString(), certResp.Certificate.NotBefore.ToString(),
+                                                          certResp.Certificate.NotAfter.ToString(), signetId, SignCallBackEvent
                                                          );
 
                 // The DER-encoded seal must not exceed 102224 bytes. The check runs before
@@ -192,7 +192,7 @@ namespace PelviVex
                 return AjaxResult.Success(ret);
             }
             else
-                return AjaxResult.Error(getCertRespForChengxin.Msg);
+                return AjaxResult.Error(certResp.Msg);
         }
 
         /// <summary>
@@ -245,16 +245,16 @@ namespace PelviVex
                 return AjaxResult.Error(returnMsg.Message);
             }
             //-------V4 原有证书可直接复用，不进行申请
-            var getCertRespForChengxin = GetUKeyCertificate(UKeyPin, _uKeyType);
+            var certResp = GetUKeyCertificate(UKeyPin, _uKeyType);
 
-            if (getCertRespForChengxin.Code == 0)
+            if (certResp.Code == 0)
             {
-                var userCetificate = getCertRespForChengxin.Certificate;
+                var userCetificate = certResp.Certificate;
                 ESealV4Helper eSignetMaker = new ESealV4Helper();
                 var eSignet = eSignetMaker.GetSealInfo(imageBase64,
-                                                          w, h, Convert.ToBase64String(getCertRespForChengxin.Certificate.GetEncoded()), signetName,
-                                                          DateTime.Now.ToString(), getCertRespForChengxin.Certificate.NotBefore.ToString(),
-                                                          getCertRespForChengxin.Certificate.NotAfter.ToString(), signetId, SignCallBackEvent
+                                                          w, h, Convert.ToBase64String(certResp.Certificate.GetEncoded()), signetName,
+                                                          DateTime.Now.ToString(), certResp.Certificate.NotBefore.ToString(),
+                                                          certResp.Certificate.NotAfter.ToString(), signetId, SignCallBackEvent
                                                          );
 
                 //--------------载入印章数据进key--------------
@@ -271,7 +271,7 @@ namespace PelviVex
 
             }
             else
-                return AjaxResult.Error(getCertRespForChengxin.Msg);
+                return AjaxResult.Error(certResp.Msg);
         }
         //为国测电子印章系统适配新的接口传值方式
         public static AjaxResult ImportESealWithNoCertV1(string signetId, string signetName, string signetType, string w, string h, string imageBase64, string name, SignCallBackEventHandler handler, out string keysn)
@@ -294,10 +294,10 @@ namespace PelviVex
                 return AjaxResult.Error(returnMsg.Message);
             }
             // A failed read returns the driver's message before the seal is built.
-            var getCertRespForChengxin = GetUKeyCertificate(UKeyPin, _uKeyType);
-            if (getCertRespForChengxin.Code != 0)
+            var certResp = GetUKeyCertificate(UKeyPin, _uKeyType);
+            if (certResp.Code != 0)
             {
-                return AjaxResult.Error(getCertRespForChengxin.Msg);
+                return AjaxResult.Error(certResp.Msg);
             }
 
             // int.Parse throws FormatException on a non-numeric signetType, w or h.
@@ -325,7 +325,7 @@ namespace PelviVex
                 Vid = new DerIA5String("examplevendor")
             };
             //用户证书进入签章结构的时候，中间得绕几个弯子
-            var cert = getCertRespForChengxin.Certificate;
+            var cert = certResp.Certificate;
             // The certificate goes into the seal as its DER bytes inside an octet string, held in
             // a one-element sequence. It is not embedded as a parsed certificate structure.
             Asn1EncodableVector cerList = new Asn1EncodableVector(1);
@@ -432,7 +432,7 @@ namespace PelviVex
                 {"taxationNumeber", ""},
                 {"organizationCode", ""}
             };
-            var contanctParam = new Dictionary<string, object>
+            var contactParam = new Dictionary<string, object>
             {
                 {"name", req.CertApplyInfo.Data.Contact.Name},
                 {"paperType", req.CertApplyInfo.Data.Contact.PaperType},
@@ -442,17 +442,17 @@ namespace PelviVex
             AjaxResult ret = null;
 
             var sealInfo = req.SealInfo;
-            var getCertRespForChengxin = GetUKeyCertificate(UKeyPin, _uKeyType);
-            if (getCertRespForChengxin.Code != 0)
+            var certResp = GetUKeyCertificate(UKeyPin, _uKeyType);
+            if (certResp.Code != 0)
             {
-                return AjaxResult.Error(getCertRespForChengxin.Msg);
+                return AjaxResult.Error(certResp.Msg);
             }
 
             ESealV4Helper eSignetMaker = new ESealV4Helper();
             var eSignet = eSignetMaker.GetSealInfo(Convert.ToBase64String(sealInfo.PictrueInfo.Data),
-                                                   sealInfo.PictrueInfo.Width.ToString(), sealInfo.PictrueInfo.Height.ToString(), Convert.ToBase64String(getCertRespForChengxin.Certificate.GetEncoded()),
+                                                   sealInfo.PictrueInfo.Width.ToString(), sealInfo.PictrueInfo.Height.ToString(), Convert.ToBase64String(certResp.Certificate.GetEncoded()),
                                                    sealInfo.PropertyInfo.Name, DateTime.Now.ToString(),
-                                                   getCertRespForChengxin.Certificate.NotBefore.ToString(), getCertRespForChengxin.Certificate.NotAfter.ToString(), sealInfo.ESID, SignCallBackEvent);
+                                                   certResp.Certificate.NotBefore.ToString(), certResp.Certificate.NotAfter.ToString(), sealInfo.ESID, SignCallBackEvent);
 
             //截至目前为止印章的制作都在内存中完成
 
@@ -467,10 +467,10 @@ namespace PelviVex
             }
             else
             {
-                var respp = WTKeyBuiness.GenSeal(UKeyPin, eSignet.GetEncoded("DER"));
-                if (respp.Code != 0)
+                var genResp = WTKeyBuiness.GenSeal(UKeyPin, eSignet.GetEncoded("DER"));
+                if (genResp.Code != 0)
                 {
-                    return AjaxResult.Error(respp.Msg);
+                    return AjaxResult.Error(genResp.Msg);
                 }
             }
            
@@ -512,7 +512,7 @@ namespace PelviVex
                 {"taxationNumeber", ""},
                 {"organizationCode", ""}
             };
-            var contanctParam = new Dictionary<string, object>
+            var contactParam = new Dictionary<string, object>
             {
                 {"name", req.CertApplyInfo.Data.Contact.Name},
                 {"paperType", req.CertApplyInfo.Data.Contact.PaperType},
@@ -529,7 +529,7 @@ namespace PelviVex
             // Sends the user fields, the request, the validity and the contact fields, with the
             // seal's ESID as the last argument. A nonzero ret aborts before anything is written to
             // the key.
-            var apply = ZHCertHelper.ApplyAdminCert(nameParam, p10Resp.P10, req.CertApplyInfo.Data.Validity.ToString(), contanctParam, req.CertApplyInfo.Data.User.UserType.ToString(), req.SealInfo.ESID);
+            var apply = ZHCertHelper.ApplyAdminCert(nameParam, p10Resp.P10, req.CertApplyInfo.Data.Validity.ToString(), contactParam, req.CertApplyInfo.Data.User.UserType.ToString(), req.SealInfo.ESID);
             if (apply.ret != 0)
             {
                 return AjaxResult.Error(apply.msg);
@@ -541,10 +541,10 @@ namespace PelviVex
             // re-encoded to DER before being written to the key.
             X509Certificate aCert = cp.ReadCertificate(Convert.FromBase64String(cert));
 
-            var retssss = WTKeyBuiness.ImportCert(UKeyPin, aCert.GetEncoded());
-            if (retssss.Code != 0)
+            var importCertResp = WTKeyBuiness.ImportCert(UKeyPin, aCert.GetEncoded());
+            if (importCertResp.Code != 0)
             {
-                return AjaxResult.Error(retssss.Msg);
+                return AjaxResult.Error(importCertResp.Msg);
             }
             var ret = new Dictionary<string, object>();
             ret.Add("Code", "0");
