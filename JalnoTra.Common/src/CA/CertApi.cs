@@ -82,7 +82,7 @@ namespace JalnoTra.Common.CA
                         generateCertMod.dn = requestInfo.Subject.ToString();
                     }
 
-                    byte[] k = requestInfo.SubjectPublicKeyInfo.PublicKeyData.GetBytes();
+                    byte[] requestPublicKey = requestInfo.SubjectPublicKeyInfo.PublicKeyData.GetBytes();
 
                     //加密交易密钥
                     string recvPubPri = string.Empty;
@@ -100,7 +100,7 @@ namespace JalnoTra.Common.CA
                         // When doubleFlag is "1" the request's own public key is sent, as its bare
                         // key bits rather than a SubjectPublicKeyInfo, so the requester's private
                         // key can open the returned key.
-                        recvPubPri = Base64.ToBase64String(k);
+                        recvPubPri = Base64.ToBase64String(requestPublicKey);
 
                     }
                     else
