@@ -244,14 +244,10 @@ namespace JalnoTra.Common.Blockchain
             ChainMod result = new ChainMod();
 
             //登录获取Token值
-            JObject jsonResult = new JObject();
             string token = GetToken(WEB_USER_LOGIN_NAME, WEB_USER_LOGIN_PASSWORD);
             //获取Token值失败
             if (token == null)
             {
-                jsonResult.Add("Code", 1);
-                jsonResult.Add("Msg", "未获取到Token值！");
-                jsonResult.Add("Data", null);   
                 result.Msg = "未获取到Token值！";
                 result.Keysn = Keysn;
                 result.Code = "1";
