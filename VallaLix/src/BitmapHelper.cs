@@ -65,7 +65,6 @@ namespace VallaLix
                             int size = 14 + BitConverter.ToInt32(imageDataDetails, 0) + 4 * (colorsUsed != 0 ? colorsUsed : (bitCount <= 8 ? 1 << bitCount : 0));
                             bSize = BitConverter.GetBytes(size);
                             ms.Write(bSize, 0, 4);
-                            ms.GetBuffer();
                             // The position is after the 14 header bytes, so the data follows them
                             // directly.
                             ms.Write(imageDataDetails, 0, imageLength);
@@ -73,7 +72,7 @@ namespace VallaLix
                             // Bitmap reads from the current position unless the stream is rewound
                             // first.
                             ms.Position = 0;
-                            using (Bitmap src = new Bitmap((Stream)ms))
+                            using (Bitmap src = new Bitmap(ms))
                             {
                                 bmp = new Bitmap(src);
                             }
