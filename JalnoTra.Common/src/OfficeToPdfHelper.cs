@@ -90,11 +90,10 @@ namespace JalnoTra.Common
                             return false;
                         }
                         break;
-                    // Word opens the source file itself, so this stream is closed first and the
-                    // file is not held open by this process.
+                    // Word opens the source file itself; the stream above is already closed, so
+                    // the file is not held open by this process.
                     case "docx":
                     case "wps":
-                        fs.Close();
                         return WordToPDF(docFileUrl, savePDFFileUrl);
                     case "xls":
                     case "xlsx":
@@ -119,7 +118,6 @@ namespace JalnoTra.Common
                 }
                 // Only the Aspose branches reach here. Their PDF comes back as base64 and is
                 // decoded into savePDFFileUrl.
-                fs.Close();
                 FileStream wj = new FileStream(savePDFFileUrl, FileMode.Create, FileAccess.Write);
                 byte[] itembyte = Convert.FromBase64String(base64);
                 wj.Write(itembyte, 0, itembyte.Length);
