@@ -457,21 +457,10 @@ namespace PelviVex
             //截至目前为止印章的制作都在内存中完成
 
             //--------------载入印章数据进key--------------
-            if (_uKeyType == UKeyType.ChengXin || _uKeyType == UKeyType.ZhongTianXinAn)
+            var genResp = GenSeal(UKeyPin, eSignet.GetEncoded("DER"), "SignetImage", _uKeyType);
+            if (genResp.Code != 0)
             {
-                var genResp = GenSeal(UKeyPin, eSignet.GetEncoded("DER"), "SignetImage", _uKeyType);
-                if (genResp.Code != 0)
-                {
-                    return AjaxResult.Error(genResp.Msg);
-                }
-            }
-            else
-            {
-                var genResp = WTKeyBuiness.GenSeal(UKeyPin, eSignet.GetEncoded("DER"));
-                if (genResp.Code != 0)
-                {
-                    return AjaxResult.Error(genResp.Msg);
-                }
+                return AjaxResult.Error(genResp.Msg);
             }
            
             var ret1 = new Dictionary<string, object>();
