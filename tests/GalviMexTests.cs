@@ -180,6 +180,14 @@ namespace Security.Tests
             byte[] pdf = SignByCallback("4", null, 0, "SEALHERE", out SignPDFResult spr);
             Assert.True(spr.Result, spr.Message);
             AssertSigned(pdf, 2);
+
+            // 按文件签：关键字限定在第 2 页
+            string source = Path.Combine(Dir, Guid.NewGuid() + ".pdf"), png = source + ".png", target = source + ".signed.pdf";
+            File.WriteAllBytes(source, MakePdf());
+            File.WriteAllBytes(png, SealPng());
+            spr = new AYYESignSDKAPIV1().SignPDF(source, png, "", "4", 100, 100, null, 2, 3, target, "SEALHERE", CertB64, Sign, out string msg);
+            Assert.True(spr.Result, msg);
+            AssertSigned(File.ReadAllBytes(target), 2);
         }
 
         [Fact]

@@ -309,7 +309,7 @@ namespace GalviMex
 
             #endregion 文件IO操作
 
-            SignPDFResult spr = SignPDF(pdfFile, imgByte, signCategory, x, y, pages, pageIndex, 0, PageCount, out outMemory, keyword, certBase64string, handler);
+            SignPDFResult spr = SignPDF(pdfFile, imgByte, signCategory, x, y, pages, pageIndex, 1, PageCount, out outMemory, keyword, certBase64string, handler);
 
             if (spr.Result)
             {
