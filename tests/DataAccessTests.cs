@@ -100,6 +100,25 @@ namespace Security.Tests
         }
 
         [Fact]
+        public void BaseHelper_UpdateImg_writes_the_image_bytes()
+        {
+            var bh = new BaseHelper();
+            string id = "YM0" + new Random().Next(1000000, 9999999);   // 登记库的底图编号是 YM 加数字（发布时取最大号加一）
+            bh.Insert(new t_signet_mark { sm_mark_id = id, sm_content = "公章" }, "sm_mark_id");
+            byte[] png = { 0x89, 0x50, 0x4E, 0x47, 1, 2, 3 };
+
+            Assert.Equal(1, bh.UpdateImg(new t_signet_mark { sm_mark_id = id }, new t_signet_mark { sm_mark = png }));
+            Assert.Equal(png, bh.GetModel<t_signet_mark>("select * from t_signet_mark where sm_mark_id='" + id + "'").sm_mark);
+        }
+
+        [Fact]
+        public void BaseHelper_Insert_without_a_server_returns_0()
+        {
+            object n = new BaseHelper().Insert(new t_area { ar_area_id = NewId("A") }, "ar_area_id", "Data Source=127.0.0.1,1;Initial Catalog=x;User ID=sa;Password=x;Connect Timeout=2");
+            Assert.Equal(0, n);
+        }
+
+        [Fact]
         public void BaseHelper_Delete_removes_matching_rows()
         {
             var bh = new BaseHelper();

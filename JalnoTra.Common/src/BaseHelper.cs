@@ -393,7 +393,7 @@ namespace JalnoTra.Common
                         }
                         catch (Exception)
                         {
-                            comm.Transaction.Rollback();
+                            comm.Transaction?.Rollback();
                             val = 0;
                         }
                     }
@@ -455,10 +455,11 @@ namespace JalnoTra.Common
                                     if (!pifv.ToString().Equals("-999"))// 值为-999表示不更新此列
                                     {
                                         SQLPar.Text = Textpif[j].Name;
-                                        // Unlike Update<T>, every SET and WHERE value here is sent
-                                        // as its ToString() text, so SQL Server converts it to the
+                                        // SET values go as they are, so a byte[] image reaches its
+                                        // column as bytes; WHERE values are sent as their
+                                        // ToString() text, which SQL Server converts to the
                                         // column type.
-                                        SQLPar.Value = pifv.ToString();
+                                        SQLPar.Value = pifv;
                                         sql.Append(Textpif[j].Name + "=@" + Textpif[j].Name);
                                         SQLNew = ",";
                                         list.Add(SQLPar);
@@ -473,7 +474,7 @@ namespace JalnoTra.Common
                                     if (!pifv.ToString().Equals("-999"))
                                     {
                                         SQLPar.Text = Textpif[j].Name;
-                                        SQLPar.Value = pifv.ToString();
+                                        SQLPar.Value = pifv;
                                         sql.Append(SQLNew + Textpif[j].Name + "=@" + Textpif[j].Name);
                                         SQLNew = ",";
                                         list.Add(SQLPar);
@@ -525,7 +526,7 @@ namespace JalnoTra.Common
                         }
                         catch (Exception)
                         {
-                            comm.Transaction.Rollback();
+                            comm.Transaction?.Rollback();
                             val = 0;
                         }
                     }
@@ -641,7 +642,7 @@ namespace JalnoTra.Common
                         }
                         catch (Exception)
                         {
-                            comm.Transaction.Rollback();
+                            comm.Transaction?.Rollback();
                             conn.Close();
                             comm.Clone();
                             val = 0;
@@ -748,7 +749,7 @@ namespace JalnoTra.Common
                         }
                         catch (Exception)
                         {
-                            comm.Transaction.Rollback();
+                            comm.Transaction?.Rollback();
                             conn.Close();
                             comm.Clone();
                             val = 0;
