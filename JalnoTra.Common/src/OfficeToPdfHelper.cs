@@ -233,8 +233,8 @@ namespace JalnoTra.Common
         /// <returns></returns>
         public string WordToPdfFile(string FileUrl, string SavePdfUrl)
         {
-            // Returns SavePdfUrl once conversion succeeds, or null when reading or conversion
-            // throws.
+            // Returns SavePdfUrl once the PDF is written, or null when reading, conversion or
+            // writing fails.
             MemoryStream msplsss = null;
             MemoryStream msplcdr = null;
             try
@@ -247,8 +247,7 @@ namespace JalnoTra.Common
                 msplcdr = new MemoryStream();
                 doc.Save(msplcdr, Aspose.Words.SaveFormat.Pdf);
                 string ppppp = Convert.ToBase64String(msplcdr.ToArray());
-                Base64StringToFile(ppppp, SavePdfUrl);
-                return SavePdfUrl;
+                return Base64StringToFile(ppppp, SavePdfUrl) ? SavePdfUrl : null;
             }
             catch (Exception ex)
             {

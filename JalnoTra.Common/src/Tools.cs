@@ -183,8 +183,8 @@ namespace JalnoTra.Common
             if (strPath.StartsWith("\\"))
             {
                 // Drops the first segment: "/site/img/a.png" becomes "img\a.png". "/a.png" has no
-                // second separator, so Substring gets -1 and throws.
-                strPath = strPath.Substring(strPath.IndexOf('\\', 1)).TrimStart(new char[] { '\\' });
+                // second separator and becomes "a.png".
+                strPath = strPath.Substring(Math.Max(strPath.IndexOf('\\', 1), 0)).TrimStart(new char[] { '\\' });
             }
             return System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, strPath);
         }
