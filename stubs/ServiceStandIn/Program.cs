@@ -154,8 +154,7 @@ namespace ServiceStandIn
             }
             if (t.StartsWith("json="))
             {
-                // 007 SOF_Map 以 json=<JSON> 发送且不做 URL 编码：先按原文解析
-                try { return JObject.Parse(t.Substring(5)); } catch { }
+                // 007 SOF_Map 以表单字段 json=<URL 编码的 JSON> 发送
                 try { return JObject.Parse(HttpUtility.UrlDecode(t.Substring(5))); } catch { }
             }
             if (t.Length > 0 && !t.StartsWith("<") && t.Contains("=") && !contentType.Contains("xml"))

@@ -362,11 +362,11 @@ namespace JalnoTra.Common.Ukey
             HttpWebRequest httpWebRequest = (HttpWebRequest)HttpWebRequest.Create(Url);
             httpWebRequest.Method = "POST";
             httpWebRequest.ContentType = "application/x-www-form-urlencoded";
-            // The JSON goes in a single form field named "json", but its text is not URL-encoded,
-            // so a value containing "&", "+" or "%" may reach the service altered. The body is
-            // encoded as UTF-8, so ContentLength must come from the byte count, not the string
-            // length, or non-ASCII names would truncate the body.
-            byte[] bytesData = System.Text.Encoding.UTF8.GetBytes("json=" + para.ToString());
+            // The JSON goes URL-encoded in a single form field named "json", so a value containing
+            // "&", "+" or "%" reaches the service unchanged. The body is encoded as UTF-8, so
+            // ContentLength must come from the byte count, not the string length, or non-ASCII
+            // names would truncate the body.
+            byte[] bytesData = System.Text.Encoding.UTF8.GetBytes("json=" + System.Web.HttpUtility.UrlEncode(para.ToString()));
             httpWebRequest.ContentLength = bytesData.Length;
             using (Stream stream = httpWebRequest.GetRequestStream())
             {
