@@ -77,84 +77,92 @@ namespace JalnoTra.Common.Ukey
                 throw new HTException("SKF_ConnectDev---->" + rv.ToString("x8"));
             }
 
-            byte[] appNameList = new byte[MAX_PATH];
-            int appNameListLen = MAX_PATH;
-            rv = SKF_Map.SKF_EnumApplication(hCard, appNameList, ref appNameListLen);
-            if (rv != 0)
+            try
             {
-                throw new HTException("SKF_EnumApplication-->" + rv.ToString("x8"));
+                byte[] appNameList = new byte[MAX_PATH];
+                int appNameListLen = MAX_PATH;
+                rv = SKF_Map.SKF_EnumApplication(hCard, appNameList, ref appNameListLen);
+                if (rv != 0)
+                {
+                    throw new HTException("SKF_EnumApplication-->" + rv.ToString("x8"));
+                }
+
+                rv = SKF_Map.SKF_OpenApplication(hCard, appNameList, ref hApp);
+                string str = Encoding.Default.GetString(appNameList);
+                if (rv != 0)
+                {
+                    throw new HTException("SKF_OpenApplication-->" + rv.ToString("x8"));
+                }
+
+                int retryCount = 0;
+                // Only a masked placeholder is logged, never the PIN itself.
+                ConsoleLog("Pin--->******");
+                // Encoding.Default uses the system code page. HTUKeyUtil uses ASCII, so the two differ
+                // for PINs that contain non-ASCII characters.
+                rv = SKF_Map.SKF_VerifyPIN(hApp, HTConstant.USER_RIGHT, Encoding.Default.GetBytes(pin), ref retryCount);
+                if (rv != 0)
+                {
+                    throw new HTException("SKF_VerifyPIN-->" + rv.ToString("x8"));
+                }
+
+                byte[] bContainerNameList = new byte[512];
+                int nContainerNameListLen = 512;
+                rv = SKF_Map.SKF_EnumContainer(hApp, bContainerNameList, ref nContainerNameListLen);
+
+                if (rv != 0)
+                {
+                    throw new HTException("SKF_EnumContainer" + rv.ToString("x8"));
+                }
+                string name2 = Encoding.Default.GetString(bContainerNameList);
+
+                rv = SKF_Map.SKF_OpenContainer(hApp, bContainerNameList, ref hCon);
+                if (rv != 0)
+                {
+                    throw new HTException("SKF_OpenContainer" + rv.ToString("x8"));
+                }
+
+                int Type = 0;
+                rv = SKF_Map.SKF_GetConProperty(hCon, ref Type);
+                if (rv != 0)
+                {
+                    throw new HTException("SKF_GetConProperty-->" + rv.ToString("x8"));
+                }
+
+                byte[] certbyte = Convert.FromBase64String(cert);
+                rv = SKF_Map.SKF_ImportCertificate(hCon, false, certbyte, certbyte.Length);
+                if (rv != 0)
+                    throw new HTException("SKF_ImportCertificate-->" + rv.ToString("x8"));
+
+                // The file is created with the caller's filesize but written with filebyte.Length, so
+                // the two must agree. Unlike HTUKeyUtil.GenSignet, this writes a single file with no
+                // splitting.
+                rv = SKF_Map.SKF_CreateFile(hApp, filename, filesize, 16, 16);
+                if (rv != 0)
+                    throw new HTException("SKF_CreateFile-->" + rv.ToString("x8"));
+
+                rv = SKF_Map.SKF_WriteFile(hApp, filename, 0, filebyte, filebyte.Length);
+                if (rv != 0)
+                    throw new HTException("SKF_WriteFile-->" + rv.ToString("x8"));
             }
-
-            rv = SKF_Map.SKF_OpenApplication(hCard, appNameList, ref hApp);
-            string str = Encoding.Default.GetString(appNameList);
-            if (rv != 0)
+            finally
             {
-                throw new HTException("SKF_OpenApplication-->" + rv.ToString("x8"));
-            }
-
-            int retryCount = 0;
-            // Only a masked placeholder is logged, never the PIN itself.
-            ConsoleLog("Pin--->******");
-            // Encoding.Default uses the system code page. HTUKeyUtil uses ASCII, so the two differ
-            // for PINs that contain non-ASCII characters.
-            rv = SKF_Map.SKF_VerifyPIN(hApp, HTConstant.USER_RIGHT, Encoding.Default.GetBytes(pin), ref retryCount);
-            if (rv != 0)
-            {
-                throw new HTException("SKF_VerifyPIN-->" + rv.ToString("x8"));
-            }
-
-            byte[] bContainerNameList = new byte[512];
-            int nContainerNameListLen = 512;
-            rv = SKF_Map.SKF_EnumContainer(hApp, bContainerNameList, ref nContainerNameListLen);
-
-            if (rv != 0)
-            {
-                throw new HTException("SKF_EnumContainer" + rv.ToString("x8"));
-            }
-            string name2 = Encoding.Default.GetString(bContainerNameList);
-
-            rv = SKF_Map.SKF_OpenContainer(hApp, bContainerNameList, ref hCon);
-            if (rv != 0)
-            {
-                throw new HTException("SKF_OpenContainer" + rv.ToString("x8"));
-            }
-
-            int Type = 0;
-            rv = SKF_Map.SKF_GetConProperty(hCon, ref Type);
-            if (rv != 0)
-            {
-                throw new HTException("SKF_GetConProperty-->" + rv.ToString("x8"));
-            }
-
-            byte[] certbyte = Convert.FromBase64String(cert);
-            rv = SKF_Map.SKF_ImportCertificate(hCon, false, certbyte, certbyte.Length);
-            if (rv != 0)
-                throw new HTException("SKF_ImportCertificate-->" + rv.ToString("x8"));
-
-            // The file is created with the caller's filesize but written with filebyte.Length, so
-            // the two must agree. Unlike HTUKeyUtil.GenSignet, this writes a single file with no
-            // splitting.
-            rv = SKF_Map.SKF_CreateFile(hApp, filename, filesize, 16, 16);
-            if (rv != 0)
-                throw new HTException("SKF_CreateFile-->" + rv.ToString("x8"));
-
-            rv = SKF_Map.SKF_WriteFile(hApp, filename, 0, filebyte, filebyte.Length);
-            if (rv != 0)
-                throw new HTException("SKF_WriteFile-->" + rv.ToString("x8"));
-
-            // These lines only zero the local variables. No SKF close or disconnect call is made
-            // here.
-            if (!hCon.Equals(IntPtr.Zero))
-            {
-                hCon = IntPtr.Zero;
-            }
-            if (!hApp.Equals(IntPtr.Zero))
-            {
-                hApp = IntPtr.Zero;
-            }
-            if (!hCard.Equals(IntPtr.Zero))
-            {
-                hCard = IntPtr.Zero;
+                // Whether the seal was written or a step threw, the container, application and
+                // device are released, as CloseHandler does in HTUKeyUtil.
+                if (!hCon.Equals(IntPtr.Zero))
+                {
+                    SKF_Map.SKF_CloseContainer(hCon);
+                    hCon = IntPtr.Zero;
+                }
+                if (!hApp.Equals(IntPtr.Zero))
+                {
+                    SKF_Map.SKF_CloseApplication(hApp);
+                    hApp = IntPtr.Zero;
+                }
+                if (!hCard.Equals(IntPtr.Zero))
+                {
+                    SKF_Map.SKF_DisConnectDev(hCard);
+                    hCard = IntPtr.Zero;
+                }
             }
         }
     }
