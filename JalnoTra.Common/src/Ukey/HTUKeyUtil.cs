@@ -474,11 +474,12 @@ namespace JalnoTra.Common.Ukey
             //打开应用app
             rv = SKF_Map.SKF_OpenApplication(m_hCard, appNameList, ref m_App);
             // When the token has no application, one is created with the caller's PIN as the user
-            // PIN. rv then holds the result of the create call, not the open call.
+            // PIN and the setting UKeyAdminPin as the admin PIN. rv then holds the result of the
+            // create call, not the open call.
             if (appNameList.Length == 0 && m_App == IntPtr.Zero)
             {
                 rv = SKF_Map.SKF_CreateApplication(m_hCard, "HT_App",
-                "111111", 10, pin, 10, (int)(SECURE_ATTR.SECURE_EVERYONE_ACCOUNT | SECURE_ATTR.SECURE_USER_ACCOUNT | SECURE_ATTR.SECURE_ANYONE_ACCOUNT), ref m_App);
+                System.Configuration.ConfigurationManager.AppSettings["UKeyAdminPin"], 10, pin, 10, (int)(SECURE_ATTR.SECURE_EVERYONE_ACCOUNT | SECURE_ATTR.SECURE_USER_ACCOUNT | SECURE_ATTR.SECURE_ANYONE_ACCOUNT), ref m_App);
             }
             if (rv != 0)
             {

@@ -549,10 +549,11 @@ namespace JalnoTra.Common.Ukey
             }
             result = SKF_Map_LongMai.SKF_OpenApplication(m_hCard, bAppNames, ref m_App);
             // An application is created with the caller's PIN only when the token lists none and
-            // none was opened. Its result then replaces the open result checked below.
+            // none was opened; its admin PIN is the setting UKeyAdminPin. Its result then replaces
+            // the open result checked below.
             if (bAppNames.Length == 0 && m_App == IntPtr.Zero)
             {
-                result = SKF_Map_LongMai.SKF_CreateApplication(m_hCard, "HT_App", "111111", 10, pin, 10, 0xFF, ref m_App);
+                result = SKF_Map_LongMai.SKF_CreateApplication(m_hCard, "HT_App", ConfigurationManager.AppSettings["UKeyAdminPin"], 10, pin, 10, 0xFF, ref m_App);
             }
             if (result != 0)
             {
@@ -667,9 +668,9 @@ namespace JalnoTra.Common.Ukey
 
             //初始化
             objPrivateKey.ProviderName = providerName;
-            // A 1024-bit exchange key is created under the user context, and Create() uses the PIN
+            // A 2048-bit exchange key is created under the user context, and Create() uses the PIN
             // to generate it on the token.
-            objPrivateKey.Length = 1024;
+            objPrivateKey.Length = 2048;
             objPrivateKey.KeySpec = X509KeySpec.XCN_AT_KEYEXCHANGE;
             objPrivateKey.KeyUsage = X509PrivateKeyUsageFlags.XCN_NCRYPT_ALLOW_ALL_USAGES;
             objPrivateKey.MachineContext = false;
