@@ -684,6 +684,7 @@ int nHeightSrc, int dwRop);
         /// </summary>
         /// <param name="sourceFile">图片全路径</param>
         /// <param name="ClassCount">切割数量</param>
+        /// <param name="targetFile">目标文件：第 j 块存为其扩展名前加 j 的文件</param>
         /// <param name="horizontal">横切竖切</param>
         /// <returns></returns>
         public bool CutPictrueToStream(string sourceFile, int ClassCount, string targetFile, bool horizontal)
@@ -747,8 +748,9 @@ int nHeightSrc, int dwRop);
                     g.ReleaseHdc(iSourceHandle);
                 }
                 bmpNew.MakeTransparent(System.Drawing.Color.White);
-                // Every tile writes to the same targetFile, so only the last tile is kept.
-                bmpNew.Save(targetFile, System.Drawing.Imaging.ImageFormat.Png);
+                // Tile j goes to targetFile with j before its extension: seal.png gives seal0.png,
+                // seal1.png, ...
+                bmpNew.Save(targetFile.Insert(targetFile.Length - Path.GetExtension(targetFile).Length, j.ToString()), System.Drawing.Imaging.ImageFormat.Png);
 
 
                 bmpNew.Dispose();
@@ -771,6 +773,7 @@ int nHeightSrc, int dwRop);
         /// </summary>
         /// <param name="sourceFile">图片全路径</param>
         /// <param name="ClassCount">切割数量</param>
+        /// <param name="targetFile">目标文件：第 j 块存为其扩展名前加 j 的文件</param>
         /// <param name="horizontal">横切竖切</param>
         /// <param name="width">指定宽度</param>
         /// <param name="height">指定高度</param>
@@ -834,7 +837,7 @@ int nHeightSrc, int dwRop);
                     g.ReleaseHdc(iSourceHandle);
                 }
                 bmpNew.MakeTransparent();
-                bmpNew.Save(targetFile, System.Drawing.Imaging.ImageFormat.Png);
+                bmpNew.Save(targetFile.Insert(targetFile.Length - Path.GetExtension(targetFile).Length, j.ToString()), System.Drawing.Imaging.ImageFormat.Png);
 
 
                 bmpNew.Dispose();
