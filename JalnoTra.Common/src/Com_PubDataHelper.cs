@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Text;
 using System.Linq;
 using System.Web;
 using System.Web.Security;
@@ -94,7 +95,7 @@ namespace JalnoTra.Common
         {
             string str_CorpInfo = JSONHelper.ToJson(corpInfo);
             string cookieName = JalnoTra.Common.Global.Encryp.DESEncrypt(DateTime.Now.ToString("yyyyMMddHHmmssfff"));//随机key,存放在cookie中
-            CookieHelper.SetCookie(cookieName, JalnoTra.Common.Global.Encryp.DESEncrypt(str_CorpInfo), DateTime.Now.AddMinutes(5));
+            CookieHelper.SetCookie(cookieName, ProtectCorpInfo(str_CorpInfo), DateTime.Now.AddMinutes(5));
             return cookieName;
         }
 
@@ -107,8 +108,16 @@ namespace JalnoTra.Common
         public static string SetApplySignet(CorpInfoMod corpInfo, string CookieName)
         {
             string str_CorpInfo = JSONHelper.ToJson(corpInfo);
-            CookieHelper.SetCookie(CookieName, JalnoTra.Common.Global.Encryp.DESEncrypt(str_CorpInfo), DateTime.Now.AddMinutes(5));
+            CookieHelper.SetCookie(CookieName, ProtectCorpInfo(str_CorpInfo), DateTime.Now.AddMinutes(5));
             return CookieName;
+        }
+
+        /// <summary>
+        /// 企业与印章授权信息存入 cookie 前加密并加校验（MachineKey.Protect），客户端改不了
+        /// </summary>
+        private static string ProtectCorpInfo(string str_CorpInfo)
+        {
+            return HttpServerUtility.UrlTokenEncode(MachineKey.Protect(Encoding.UTF8.GetBytes(str_CorpInfo), "ApplySignet"));
         }
 
         /// <summary>
@@ -119,7 +128,8 @@ namespace JalnoTra.Common
             Return<CorpInfoMod> Result = new Return<CorpInfoMod>();
             try
             {
-                string str_CorpInfo = JalnoTra.Common.Global.Encryp.DESDecrypt(CookieHelper.GetCookieValue(CookieName));
+                //加密并带校验（MachineKey）：被改动或伪造的 cookie 解不开，按失效处理
+                string str_CorpInfo = Encoding.UTF8.GetString(MachineKey.Unprotect(HttpServerUtility.UrlTokenDecode(CookieHelper.GetCookieValue(CookieName)), "ApplySignet"));
                 CorpInfoMod corpInfo = Newtonsoft.Json.JsonConvert.DeserializeObject<CorpInfoMod>(str_CorpInfo);
                 Result.Data = corpInfo;
                 return Result;
