@@ -293,7 +293,7 @@ namespace PdfiumViewer
         {
             bool result = false;
             string[] array = this.txtchkMulSignPages.Text.Split('-');
-            if (array.Length <= 1)
+            if (array.Length != 2)
             {
                 MessageBox.Show("多页连续签章设置失败，格式为‘A-B’，A为起始页，B为终止页，请重新设置！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
@@ -324,8 +324,7 @@ namespace PdfiumViewer
             else
             {
                 // _pages holds the split parts, not the expanded range: "2-5" gives {2, 5}. A
-                // third part such as in "2-5-7" is not checked by TryParse, and int.Parse throws
-                // FormatException if it is not a number.
+                // third part such as in "2-5-7" is refused above as a format error.
                 this._pages = new int[array.Length];
                 for (int i = 0; i < array.Length; i++)
                 {
@@ -338,8 +337,8 @@ namespace PdfiumViewer
         /// <summary>
         /// Parses "A,B,C" and needs at least two entries. Only the first and last are checked; they
         /// become startPage and endPage. "3,7,9" gives startPage 3, endPage 9 and _pages {3, 7, 9}.
-        /// A non-numeric middle entry makes int.Parse throw. On failure the text resets to "1,"
-        /// followed by PageCount.
+        /// A non-numeric middle entry is refused. On failure the text resets to "1," followed by
+        /// PageCount.
         /// </summary>
         private bool GetCustomSignPage()
         {
@@ -364,6 +363,10 @@ namespace PdfiumViewer
             else if (this.endPage > this.PageCount)
             {
                 MessageBox.Show("多页定制签章设置终止页范围有误，请重新设置！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
+            else if (!array.All(page => int.TryParse(page, out _)))
+            {
+                MessageBox.Show("多页定制签章设置页码有误，请重新设置！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             else
             {
@@ -537,13 +540,16 @@ namespace PdfiumViewer
         }
 
         /// <summary>
-        /// Cancel clears only m_password and _imgUrl. _canBeSign and IsSigning keep whatever an
-        /// earlier step set.
+        /// Cancel clears m_password and _imgUrl, and clears _canBeSign and IsSigning that an
+        /// earlier confirm may have set before a later check kept the dialog open, so the caller
+        /// does not sign.
         /// </summary>
         private void btnCancel_Click(object sender, EventArgs e)
         {
             this.m_password = string.Empty;
             this._imgUrl = string.Empty;
+            this._canBeSign = false;
+            this.IsSigning = false;
             base.Close();
         }
 
@@ -813,7 +819,11 @@ namespace PdfiumViewer
                 {
                     memoryStream = new MemoryStream(file2);
                 }
-                Image image = Image.FromStream(memoryStream);
+                Image image;
+                using (Image decoded = Image.FromStream(memoryStream))
+                {
+                    image = new Bitmap(decoded);//复制一份，不依赖随后关闭的流
+                }
                 memoryStream.Close();
                 memoryStream.Dispose();
                 this._keyImages[i] = image;
@@ -879,7 +889,11 @@ namespace PdfiumViewer
                 this._signetIndex++;
                 this.item = this._signets.Signets[this._signetIndex];
                 MemoryStream memoryStream = new MemoryStream(Convert.FromBase64String(this.item.ImpressionBase64));
-                Image image = Image.FromStream(memoryStream);
+                Image image;
+                using (Image decoded = Image.FromStream(memoryStream))
+                {
+                    image = new Bitmap(decoded);//复制一份，不依赖随后关闭的流
+                }
                 memoryStream.Close();
                 memoryStream.Dispose();
                 this.ShowImage(image);
@@ -919,7 +933,11 @@ namespace PdfiumViewer
                 this._signetIndex--;
                 this.item = this._signets.Signets[this._signetIndex];
                 MemoryStream memoryStream = new MemoryStream(Convert.FromBase64String(this.item.ImpressionBase64));
-                Image image = Image.FromStream(memoryStream);
+                Image image;
+                using (Image decoded = Image.FromStream(memoryStream))
+                {
+                    image = new Bitmap(decoded);//复制一份，不依赖随后关闭的流
+                }
                 memoryStream.Close();
                 memoryStream.Dispose();
                 this.ShowImage(image);
