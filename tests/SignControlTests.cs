@@ -198,6 +198,25 @@ namespace Security.Tests
         }
 
         [Fact]
+        public void Save_WritesOnlyInsideTheControlsFolder()
+        {
+            Directory.CreateDirectory(Temp);
+            string pdf = Path.Combine(Temp, Guid.NewGuid() + ".pdf"), outside = pdf + ".saved.pdf";
+            File.WriteAllBytes(pdf, MakePdf(1));
+            using (var control = new SignControl())
+            {
+                Assert.True(control.OpenFile(pdf, ""));
+                string name = Guid.NewGuid() + ".pdf";
+                Assert.True(control.Save(name));
+                string saved = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "PRINERA", name);
+                Assert.Equal(File.ReadAllBytes(pdf), File.ReadAllBytes(saved));
+                File.Delete(saved);
+                Assert.False(control.Save(outside));
+                Assert.False(File.Exists(outside));
+            }
+        }
+
+        [Fact]
         public void VerifySignPassword_ChecksOnServer()
         {
             var seal = Seal("TESTKEY0002");

@@ -467,10 +467,19 @@ namespace PdfiumViewer
             }
         }
 
+        /// <summary>
+        /// 页面脚本调用的保存：文件只写在控件的目录（_tempFolder）之内，目录外的路径不保存，返回 false
+        /// </summary>
         public bool Save(string fileName)
         {
             try
             {
+                string folder = Path.GetFullPath(_tempFolder) + Path.DirectorySeparatorChar;
+                fileName = Path.GetFullPath(Path.Combine(folder, fileName));
+                if (!fileName.StartsWith(folder, StringComparison.OrdinalIgnoreCase))
+                {
+                    return false;
+                }
                 FileStream outfs = new FileStream(fileName, FileMode.Create);
                 byte[] data = ms_PDF_souce.ToArray();
                 outfs.Write(data, 0, data.Length);
@@ -596,6 +605,7 @@ namespace PdfiumViewer
                 _renderer.Visible = true;
                 pnMask.Visible = false;
                 _renderer.Zoom = 1;
+                TempPDFFileStack.Clear();//新打开的文档：撤销只回到它本身
                 TempPDFFileStack.Push(form.FileName);
                 var Rate = _document.PageSizes[0].Width / 595;
                 _defaultRate = 96.0 / 72 / Rate;
@@ -677,6 +687,7 @@ namespace PdfiumViewer
                 _renderer.Visible = true;
                 pnMask.Visible = false;
                 _renderer.Zoom = 1;
+                TempPDFFileStack.Clear();
                 TempPDFFileStack.Push(fileName);
                 var Rate = _document.PageSizes[0].Width / 595;
                 _defaultRate = 96.0 / 72 / Rate;
@@ -888,7 +899,19 @@ namespace PdfiumViewer
                     var Height = _signImage.Height;
 
                     _vsScrollValue = _renderer.VSPosition;
-                    SignPDF(targetBmp, Height, Width, pointX, pointY - (int)(Height / 1.3333333333333333), _signType, _pages, PdfPoint.Page + 1, _bWatermark, _watermark, pin, ukeyType);
+                    try
+                    {
+                        SignPDF(targetBmp, Height, Width, pointX, pointY - (int)(Height / 1.3333333333333333), _signType, _pages, PdfPoint.Page + 1, _bWatermark, _watermark, pin, ukeyType);
+                    }
+                    catch (Exception ex)
+                    {
+                        //签章中途出错：与签章失败一样提示，并恢复控件
+                        LogManager.WriteLog("签章失败：" + ex.Message);
+                        MessageBox.Show("签章失败！" + ex.Message, "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        ms_PDF_souce.Seek(0, SeekOrigin.Begin);
+                        pbProgress.Visible = false;
+                        this.Enabled = true;
+                    }
 
                     if (!_continue)
                     {
@@ -937,6 +960,7 @@ namespace PdfiumViewer
                     _document = Document;
                     _renderer.Visible = true;
                     _renderer.Zoom = 1;
+                    TempPDFFileStack.Clear();
                     TempPDFFileStack.Push(sourcePdfFile);
                     var Rate = _document.PageSizes[0].Width / 595;
                     _defaultRate = 96.0 / 72 / Rate;
@@ -1278,7 +1302,7 @@ namespace PdfiumViewer
                             parameters.Add("FileName", _FileName);
                             parameters.Add("AdminPhone", _signet.AdminPhone);
                             parameters.Add("AssignPhone", bool.Parse(_signet.IsAssign)? _signet.AssignPhone:_signet.AdminPhone);
-                            parameters.Add("PrintIP", GetInternalIP().ToString());
+                            parameters.Add("PrintIP", GetInternalIP()?.ToString());
                             eSignetHelper.AddSignLog(_serverUrl, parameters);
                             flg = true;
                         }
@@ -1297,7 +1321,7 @@ namespace PdfiumViewer
                         parameters.Add("FileName", _FileName);
                         parameters.Add("AdminPhone", _signet.AdminPhone);
                         parameters.Add("AssignPhone", bool.Parse(_signet.IsAssign)? _signet.AssignPhone:_signet.AdminPhone);
-                        parameters.Add("PrintIP", GetInternalIP().ToString());
+                        parameters.Add("PrintIP", GetInternalIP()?.ToString());
                         eSignetHelper.AddSignLog(_serverUrl, parameters);
                         flg = true;
                     }
@@ -1733,6 +1757,7 @@ namespace PdfiumViewer
                     _document = Document;
                     _renderer.Visible = true;
                     _renderer.Zoom = 1;
+                    TempPDFFileStack.Clear();
                     TempPDFFileStack.Push(sourcePdfFile);
                     var Rate = _document.PageSizes[0].Width / 595;
                     _defaultRate = 96.0 / 72 / Rate;
