@@ -76,10 +76,11 @@ namespace Security.Tests
                 return Receive(ws);
         }
 
-        /// <summary>开一个新连接，发出请求</summary>
-        public ClientWebSocket Open(object request)
+        /// <summary>开一个新连接（origin 不为空时像网页那样带上 Origin），发出请求</summary>
+        public ClientWebSocket Open(object request, string origin = null)
         {
             var ws = new ClientWebSocket();
+            if (origin != null) ws.Options.SetRequestHeader("Origin", origin);
             ws.ConnectAsync(new Uri("ws://127.0.0.1:" + Port + "/"), CancellationToken.None).Wait();
             byte[] body = Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(request));
             ws.SendAsync(new ArraySegment<byte>(body), WebSocketMessageType.Text, true, CancellationToken.None).Wait();
@@ -265,6 +266,21 @@ namespace Security.Tests
                 previous = ws;
             }
             previous.CloseAsync(WebSocketCloseStatus.NormalClosure, "", CancellationToken.None).Wait();
+        }
+
+        [Fact]
+        public void A_page_is_served_only_from_an_origin_in_AllowedOrigins()
+        {
+            using (var ws = _program.Open(new { METHOD = "GetDevInfo" }, "http://127.0.0.1:18080"))
+                Assert.Equal("0", (string)_program.Receive(ws)["Code"]);
+            using (var ws = new ClientWebSocket())
+            {
+                ws.Options.SetRequestHeader("Origin", "http://other.example");
+                ws.ConnectAsync(new Uri("ws://127.0.0.1:" + _program.Port + "/"), CancellationToken.None).Wait();
+                var t = ws.ReceiveAsync(new ArraySegment<byte>(new byte[4096]), CancellationToken.None);
+                Assert.True(t.Wait(10000), "the connection was not closed");
+                Assert.Equal(WebSocketMessageType.Close, t.Result.MessageType);
+            }
         }
 
         [Fact]

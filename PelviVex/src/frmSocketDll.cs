@@ -471,6 +471,14 @@ namespace PelviVex
                 {
                     socket.OnOpen = () =>
                     {
+                        //网页只接受设置 AllowedOrigins（分号分隔）中的来源；本机程序不带 Origin
+                        string origin = socket.ConnectionInfo.Origin;
+                        if (!string.IsNullOrEmpty(origin) && !(ConfigurationManager.AppSettings["AllowedOrigins"] ?? "").Split(';').Contains(origin, StringComparer.OrdinalIgnoreCase))
+                        {
+                            FleckLog.Info("拒绝来源：" + origin);
+                            socket.Close();
+                            return;
+                        }
                         Console.WriteLine("Open!");
                         allSockets.Add(socket);
                     };

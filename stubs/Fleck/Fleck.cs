@@ -43,6 +43,7 @@ namespace Fleck
         Action OnClose { get; set; }
         Action<string> OnMessage { get; set; }
         void Send(string message);
+        void Close();
         IWebSocketConnectionInfo ConnectionInfo { get; }
     }
 
@@ -93,6 +94,8 @@ namespace Fleck
             public string ClientIpAddress { get; set; }
 
             public void Send(string message) { _behavior.SendText(message); }
+
+            public void Close() { _behavior.CloseConnection(); }
         }
 
         private class Behavior : WebSocketBehavior
@@ -117,6 +120,12 @@ namespace Fleck
                 catch (InvalidOperationException)
                 {
                 }
+            }
+
+            public void CloseConnection()
+            {
+                if (State == WebSocketState.Open)
+                    Sessions.CloseSession(ID);
             }
 
             protected override void OnOpen()
