@@ -191,6 +191,13 @@ namespace Security.Tests
             }
         }
 
+        [Fact]
+        public void ToolsGetMapPath_OutsideAWebRequest_MapsUnderTheProgramFolder()
+        {
+            HttpContext.Current = null;
+            Assert.Equal(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "a.png"), Tools.GetMapPath("/a.png"));
+        }
+
         // ---------- 印章图片 ----------
         private static string SealImage(string dir)
         {
@@ -265,6 +272,8 @@ namespace Security.Tests
             Assert.True(helper.WordToPDF(docx, outPdf));
             Assert.StartsWith("%PDF", File.ReadAllText(outPdf));
             Assert.False(helper.WordToPDF(Path.Combine(dir, "missing.docx"), Path.Combine(dir, "b.pdf")));
+            Assert.Equal(outPdf, helper.WordToPdfFile(docx, outPdf));
+            Assert.Null(helper.WordToPdfFile(docx, Path.Combine(dir, "missing", "c.pdf")));
         }
 
         // ---------- UKey（SKF 软件钥匙） ----------
@@ -530,6 +539,8 @@ namespace Security.Tests
 
             string p10 = "";
             P10.CreateRequest("CN=张三,O=某公司,C=CN", "123456", ref p10, 2);
+            var request = new Org.BouncyCastle.Pkcs.Pkcs10CertificationRequest(Convert.FromBase64String(p10));
+            Assert.Equal(2048, ((RsaKeyParameters)request.GetPublicKey()).Modulus.BitLength);
             var mod = new CertApi.GenerateCertMod { ywypfx = pfx, pfxpwd = "1234", p10String = p10, dnFlag = 1, doubleFlag = "0", validity = "1" };
             string cert = CertApi.GenerateCert(mod);
             var issued = new Org.BouncyCastle.X509.X509CertificateParser().ReadCertificate(Convert.FromBase64String(cert));
