@@ -191,6 +191,30 @@ namespace Security.Tests
         }
 
         [Fact]
+        public void SignByCallback_TwoInstancesAtOnce_EachSignsThroughItsOwnHandler()
+        {
+            // 两个实例同时签署：每次签名都须经本实例的回调，不得落到另一签署的回调
+            int foreign = 0;
+            var threads = new System.Threading.Thread[2];
+            for (int t = 0; t < threads.Length; t++)
+            {
+                threads[t] = new System.Threading.Thread(() =>
+                {
+                    var own = System.Threading.Thread.CurrentThread;
+                    for (int i = 0; i < 10; i++)
+                        new AYYESignSDKAPIV1().SignPDF(MakePdf(), SealPng(), "0", 100, 100, null, 1, 1, 3, out byte[] target, null, CertB64, data =>
+                        {
+                            if (System.Threading.Thread.CurrentThread != own) System.Threading.Interlocked.Increment(ref foreign);
+                            return Sign(data);
+                        });
+                });
+                threads[t].Start();
+            }
+            foreach (var thread in threads) thread.Join();
+            Assert.Equal(0, foreign);
+        }
+
+        [Fact]
         public void SignKeyword_NotFound_Fails()
         {
             SignByCallback("4", null, 0, "NOWHERE", out SignPDFResult spr);

@@ -32,8 +32,8 @@ namespace GalviMex
 {
     public partial class AYYESignSDKAPIV1
     {
-        private static SignCallBackEventHandler _dataCallBackEvent;
-        public static byte[] SignCallBackEvent(byte[] sh)
+        private SignCallBackEventHandler _dataCallBackEvent;
+        public byte[] SignCallBackEvent(byte[] sh)
         {
             return _dataCallBackEvent(sh);
         }
