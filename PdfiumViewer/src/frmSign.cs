@@ -285,9 +285,10 @@ namespace PdfiumViewer
         }
 
         /// <summary>
-        /// Parses "A-B". Each bound must parse and must not exceed PageCount. startPage and endPage
-        /// are written by TryParse even when a later check fails. On failure the text is reset to
-        /// the full range, for example "1-12" for a 12-page document.
+        /// Parses "A-B". Each bound must parse, A must be at least 1, B at least A, and neither may
+        /// exceed PageCount. startPage and endPage are written by TryParse even when a later check
+        /// fails. On failure the text is reset to the full range, for example "1-12" for a 12-page
+        /// document.
         /// </summary>
         private bool GetMulSignPage()
         {
@@ -301,7 +302,7 @@ namespace PdfiumViewer
             {
                 MessageBox.Show("多页连续签章设置开始页有误，请重新设置！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
-            else if (this.startPage > this.PageCount)
+            else if (this.startPage < 1 || this.startPage > this.PageCount)
             {
                 MessageBox.Show("多页连续签章设置开始页范围有误，请重新设置！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
@@ -309,7 +310,7 @@ namespace PdfiumViewer
             {
                 MessageBox.Show("多页连续签章设置终止页有误，请重新设置！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
-            else if (this.endPage > this.PageCount)
+            else if (this.endPage < this.startPage || this.endPage > this.PageCount)
             {
                 MessageBox.Show("多页连续签章设置终止页范围有误，请重新设置！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
@@ -335,8 +336,8 @@ namespace PdfiumViewer
         }
 
         /// <summary>
-        /// Parses "A,B,C" and needs at least two entries. Only the first and last are checked; they
-        /// become startPage and endPage. "3,7,9" gives startPage 3, endPage 9 and _pages {3, 7, 9}.
+        /// Parses "A,B,C" and needs at least two entries. Only the first and last are checked, each
+        /// from 1 to PageCount; they become startPage and endPage. "3,7,9" gives startPage 3, endPage 9 and _pages {3, 7, 9}.
         /// A non-numeric middle entry is refused. On failure the text resets to "1," followed by
         /// PageCount.
         /// </summary>
@@ -352,7 +353,7 @@ namespace PdfiumViewer
             {
                 MessageBox.Show("多页定制签章设置开始页有误，请重新设置！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
-            else if (this.startPage > this.PageCount)
+            else if (this.startPage < 1 || this.startPage > this.PageCount)
             {
                 MessageBox.Show("多页定制签章设置开始页范围有误，请重新设置！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
@@ -360,7 +361,7 @@ namespace PdfiumViewer
             {
                 MessageBox.Show("多页定制签章设置终止页有误，请重新设置！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
-            else if (this.endPage > this.PageCount)
+            else if (this.endPage < 1 || this.endPage > this.PageCount)
             {
                 MessageBox.Show("多页定制签章设置终止页范围有误，请重新设置！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
