@@ -28,15 +28,14 @@ namespace PelviVex
 
         /// <summary>
         /// Holds the signer for the seal being built. It is static, so the handler from the most
-        /// recent Import call is used by every later call until replaced. Each Import method that
-        /// takes a handler sets it before any seal is built.
+        /// recent Import call is used by every later call until replaced. Each Import method sets it
+        /// from its handler before any seal is built.
         /// </summary>
         private static SignCallBackEventHandler _dataCallBackEvent;
 
         public static byte[] SignCallBackEvent(byte[] sh)
         {
-            // Forwards to the stored handler. If no Import call with a handler has run yet, the
-            // field is null and this throws NullReferenceException.
+            // Forwards to the handler stored by the latest Import call.
             return _dataCallBackEvent(sh);
         }
 
@@ -397,12 +396,9 @@ namespace PelviVex
             return AjaxResult.Success(ret1);
         }
 
-        /// <summary>
-        /// This overload takes no handler. The seal is signed through whatever handler an earlier
-        /// call left in the static field.
-        /// </summary>
-        public static AjaxResult ImportESealWithNoCert(string content, out string keysn, UKeyType _uKeyType)
+        public static AjaxResult ImportESealWithNoCert(string content, out string keysn, UKeyType _uKeyType, SignCallBackEventHandler handler)
         {
+            _dataCallBackEvent = handler;
             var resp = GetDevInfo(_uKeyType);
             if (resp.Code != 0)
             {
